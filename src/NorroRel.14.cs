@@ -6,10 +6,8 @@ using System.ServiceModel;
 namespace NorroRel
 {
     [SvcBehavior]
-    public class NorroRel : IPCFS
+    public partial class NorroRel : IPCFS
     {
-        private DBDataContext db;
-
         public List<CustomerJob> SelectJobTypes()
         {
             try

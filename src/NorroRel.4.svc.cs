@@ -7,7 +7,6 @@ using System.ServiceModel.Activation;
 using System.ServiceModel.Channels;
 using System.Configuration;
 
-using System.Linq.Dynamic;
 using System.Data;
 
 

@@ -42,6 +42,58 @@ namespace NorroRel
         }
 
         /// <summary>
+        /// Receipts recorded against the job, oldest first; cancelled receipts are left out.
+        /// </summary>
+        public List<JobReceipt> GetReceiptForJob(int jobid)
+        {
+            try
+            {
+                var rcpt = from rd in db.TBL_ReceiptDetails
+                           join r in db.TBL_Receipts on rd.RvId equals (int?)r.RvId
+                           join a in db.TBL_Accounts on r.GenInfoId_RvInvoiceTo equals (int?)a.GenInfoId into ra
+                           from a in ra.DefaultIfEmpty()
+                           where rd.JobId == jobid && !(r.IsCancelled ?? false) && !(rd.IsCancelled ?? false)
+                           orderby r.RVDate
+                           select new JobReceipt
+                           {
+                               JobId = jobid,
+                               RvRef = r.RVRef,
+                               ReceiptFrom = a.FirstName,
+                               Amount = rd.Amount ?? 0m,
+                               Discount = rd.Discount ?? 0m,
+                               Loss = rd.Loss ?? 0m
+                           };
+                return rcpt.ToList();
+            }
+            catch (Exception ex)
+            {
+                throw new FaultException<MyFaultException>(new MyFaultException  { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
+            }
+        }
+
+        /// <summary>
+        /// Payments made out against the job, oldest first; cancelled payments are left out.
+        /// </summary>
+        public List<JobPayment> GetPaymentForJob(int jobid)
+        {
+            try
+            {
+                var pay = from pd in db.TBL_PaymentDetails
+                          join p in db.TBL_Payments on pd.PvId equals (int?)p.PvId
+                          join a in db.TBL_Accounts on p.GenInfoId_PayToAccount equals (int?)a.GenInfoId into pa
+                          from a in pa.DefaultIfEmpty()
+                          where pd.JobId == jobid && !(p.IsCancelled ?? false) && !(pd.IsCancelled ?? false)
+                          orderby p.PVDate
+                          select new JobPayment { PvRef = p.PVRef, PaidTo = a.FirstName, Amount = pd.Amount ?? 0m };
+                return pay.ToList();
+            }
+            catch (Exception ex)
+            {
+                throw new FaultException<MyFaultException>(new MyFaultException  { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
+            }
+        }
+
+        /// <summary>
         /// Returns null when no invoice has this id. The entity comes back attached to the shared
         /// db context.
         /// </summary>

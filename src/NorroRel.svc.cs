@@ -357,7 +357,7 @@ namespace NorroRel
                     // position within the same type. The first stored mobile is compared with the
                     // first incoming mobile, and so on. Reordering either list therefore shows up
                     // as edits rather than moves. The type filter runs in memory after ToList.
-                    var listOldValues = db.TBL_AccountContactNmbrs.Where(m => m.GenInfoId.Equals(newAccount.GenInfoId)).OrderBy(m => m.Row_Id).ToList().Where(m => m.ContactType.Equals(type)).ToList();
+                    var listOldValues = db.TBL_AccountContactNmbrs.Where(m => m.GenInfoId.Equals(newAccount.GenInfoId)).OrderBy(m => m.Row_Id).ToList().Where(m => m.ConatctType.Equals(type)).ToList();
                     // The incoming order is taken as given, so callers must send contacts in the
                     // same order the stored rows have.
                     var listNewValues = AccCont.Where(m => m.ContactType.Equals(type)).ToList();

@@ -26,6 +26,8 @@ namespace NorroRel {
 		
 		private System.Nullable<double> _InvAmtIncVAT;
 		
+		private int _InvDetailId;
+		
     #region Extensibility Method Definitions
     partial void OnCreated();
     partial void OnInvID_OLDChanging(string value);
@@ -46,6 +48,8 @@ namespace NorroRel {
     partial void OnVATAmountChanged();
     partial void OnInvAmtIncVATChanging(System.Nullable<double> value);
     partial void OnInvAmtIncVATChanged();
+    partial void OnInvDetailIdChanging(int value);
+    partial void OnInvDetailIdChanged();
     #endregion
 		
 		public TBL_InvoiceDetail()
@@ -211,6 +215,24 @@ namespace NorroRel {
 					this.OnInvAmtIncVATChanging(value);
 					this._InvAmtIncVAT = value;
 					this.OnInvAmtIncVATChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvDetailId", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int InvDetailId
+		{
+			get
+			{
+				return this._InvDetailId;
+			}
+			set
+			{
+				if ((this._InvDetailId != value))
+				{
+					this.OnInvDetailIdChanging(value);
+					this._InvDetailId = value;
+					this.OnInvDetailIdChanged();
 				}
 			}
 		}

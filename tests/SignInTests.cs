@@ -1,0 +1,55 @@
+using System.ServiceModel;
+using Xunit;
+
+namespace NorroRel.Tests
+{
+    [Collection("service")]
+    public class SignInTests
+    {
+        readonly Service svc;
+        public SignInTests(Service svc) { this.svc = svc; }
+
+        static void Refused(System.Action call)
+        {
+            var fault = Assert.Throws<FaultException<MyFaultException>>(call);
+            Assert.True(fault.Detail.AcessDenied);
+        }
+
+        [Fact]
+        public void SignInUseAndEndASession()
+        {
+            UserLogin user = svc.Call(null, c => c.ValidateUserLogin("Admin", "admin"));
+            Assert.Equal("admin", user.UserName);
+            Assert.True(user.IsActive);
+
+            string session = svc.SignIn();
+            Assert.False(string.IsNullOrEmpty(session));
+            Assert.Equal(session, svc.Call(session, c => c.GetSessionTokenByUserId(user.EmployeeId)));
+            Assert.Equal(user.EmployeeId, svc.Call(session, c => c.GetEmployeeId("admin")));
+
+            svc.Call(session, c => c.DeleteSession(""));
+            Refused(() => svc.Call(session, c => c.GetEmployeeId("admin")));
+        }
+
+        [Fact]
+        public void WrongPasswordOrUnknownUserGetsNoLoginAndNoSession()
+        {
+            Assert.Null(svc.Call(null, c => c.ValidateUserLogin("admin", "wrong")));
+            Assert.Null(svc.Call(null, c => c.ValidateUserLogin("nobody", "admin")));
+            foreach (var login in new[] { new[] { "admin", "wrong" }, new[] { "nobody", "admin" } })
+            {
+                string session = svc.Call(null, c => c.CreateToken(login[0], login[1]));
+                Refused(() => svc.Call(session, c => c.GetEmployeeId("admin")));
+            }
+        }
+
+        [Fact]
+        public void CallsWithoutAValidSessionAreRefusedButSignIn()
+        {
+            Refused(() => svc.Call(null, c => c.GetEmployeeId("admin")));
+            Refused(() => svc.Call("no-such-session", c => c.GetAllBanks()));
+            Assert.NotNull(svc.Call("no-such-session", c => c.ValidateUserLogin("admin", "admin")));
+            Assert.False(string.IsNullOrEmpty(svc.Call("no-such-session", c => c.CreateToken("admin", "admin"))));
+        }
+    }
+}
