@@ -36,10 +36,10 @@ BEGIN
 		result := '';
 		RETURN;
 	END IF;
-	INSERT INTO dbo.tbl_session(sessionkey, userid, username, ipaddress, timetolive, createdon, lastaccess, expirytime)
+	INSERT INTO dbo.tbl_session(sessionkey, userid, username, ipaddress, timetolive, createdon, lastaccess, expirytime, sessionfootprint)
 	VALUES (sp_addsession.sessionkey, v_empid, sp_addsession.username, sp_addsession.ipaddress,
 		coalesce(sp_addsession.timetolive, 0), localtimestamp, localtimestamp,
-		localtimestamp + make_interval(mins => coalesce(sp_addsession.timetolive, 0)));
+		localtimestamp + make_interval(mins => coalesce(sp_addsession.timetolive, 0)), sp_addsession.sessionkey);
 	result := sp_addsession.sessionkey;
 END $$;
 

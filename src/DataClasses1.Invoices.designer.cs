@@ -131,10 +131,6 @@ namespace NorroRel
 		
 		private System.Nullable<bool> _Invoiced;
 		
-		private System.Nullable<short> _InvTypeID;
-		
-		private string _TypeNo;
-		
 		public sp_GetInvoiceDataWhileAddResult()
 		{
 		}
@@ -391,38 +387,6 @@ namespace NorroRel
 				if ((this._Invoiced != value))
 				{
 					this._Invoiced = value;
-				}
-			}
-		}
-		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvTypeID", DbType="SmallInt")]
-		public System.Nullable<short> InvTypeID
-		{
-			get
-			{
-				return this._InvTypeID;
-			}
-			set
-			{
-				if ((this._InvTypeID != value))
-				{
-					this._InvTypeID = value;
-				}
-			}
-		}
-		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TypeNo", DbType="VarChar(50)")]
-		public string TypeNo
-		{
-			get
-			{
-				return this._TypeNo;
-			}
-			set
-			{
-				if ((this._TypeNo != value))
-				{
-					this._TypeNo = value;
 				}
 			}
 		}
@@ -2189,7 +2153,7 @@ namespace NorroRel
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Final_Amount", DbType="Float")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="Final Amount", Storage="_Final_Amount", DbType="Float")]
 		public System.Nullable<double> Final_Amount
 		{
 			get
@@ -3031,10 +2995,6 @@ namespace NorroRel
 		
 		private System.Nullable<bool> _ProformaInvoiced;
 		
-		private System.Nullable<short> _InvTypeID;
-		
-		private string _TypeNo;
-		
 		public sp_GetProformaInvoiceDataWhileAddResult()
 		{
 		}
@@ -3307,38 +3267,6 @@ namespace NorroRel
 				if ((this._ProformaInvoiced != value))
 				{
 					this._ProformaInvoiced = value;
-				}
-			}
-		}
-		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvTypeID", DbType="SmallInt")]
-		public System.Nullable<short> InvTypeID
-		{
-			get
-			{
-				return this._InvTypeID;
-			}
-			set
-			{
-				if ((this._InvTypeID != value))
-				{
-					this._InvTypeID = value;
-				}
-			}
-		}
-		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TypeNo", DbType="VarChar(50)")]
-		public string TypeNo
-		{
-			get
-			{
-				return this._TypeNo;
-			}
-			set
-			{
-				if ((this._TypeNo != value))
-				{
-					this._TypeNo = value;
 				}
 			}
 		}
@@ -4917,7 +4845,7 @@ namespace NorroRel
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Final_Amount", DbType="Float")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="Final Amount", Storage="_Final_Amount", DbType="Float")]
 		public System.Nullable<double> Final_Amount
 		{
 			get

@@ -156,6 +156,7 @@ namespace NorroRel
                     dbEmpl.CPRExpires = emp.CPRExpires;
                     dbEmpl.GID = emp.GID;
                     dbEmpl.Password = emp.Password; 
+                    dbEmpl.UserName = emp.UserName;
                     db.SubmitChanges();
                     
                 }

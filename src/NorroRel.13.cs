@@ -169,8 +169,8 @@ namespace NorroRel
                             Action = "Edit",
                             ActionDate = System.DateTime.Now,
                             FieldName = "Remark",
-                            ChangeFrom = oldPayment.Remarks,
-                            ChangeTo = newPayment.Remarks,
+                            ChangeFrom = oldPayment.Remarks ?? "NA",
+                            ChangeTo = newPayment.Remarks ?? "NA",
                             ChangeBy = newPayment.EditBy
                         });
                     }

@@ -208,7 +208,7 @@ namespace NorroRel
             int a;
             try
             {
-                a = db.TBL_Receipts.Max(m => m.RvId) + 1;
+                a = (db.TBL_Receipts.Max(m => (int?)m.RvId) ?? 0) + 1;
             }
             catch (Exception ex)
             {
@@ -313,7 +313,7 @@ namespace NorroRel
             int a;
             try
             {
-                a = db.TBL_CancelledCheques.Max(m => m.CancelChequeId) + 1;
+                a = (db.TBL_CancelledCheques.Max(m => (int?)m.CancelChequeId) ?? 0) + 1;
             }
             catch (Exception ex)
             {
@@ -326,7 +326,7 @@ namespace NorroRel
             int a;
             try
             {
-                a = db.TBL_CancelledCheques.Max(m => m.Row_Id) + 1;
+                a = (db.TBL_CancelledCheques.Max(m => (int?)m.Row_Id) ?? 0) + 1;
             }
             catch (Exception ex)
             {

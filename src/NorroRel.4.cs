@@ -130,10 +130,9 @@ namespace NorroRel
             int jobId;
             try
             {
-                // Max throws on an empty TBL_Jobs table because the column is non-nullable, so the
-                // first job can't be numbered here and the call faults instead. Two callers that
-                // read before either inserts get the same id.
-                jobId = (db.TBL_Jobs.Max(m => m.JobId) + 1);
+                // The first job, on an empty TBL_Jobs table, gets 1. Two callers that read before
+                // either inserts get the same id.
+                jobId = (db.TBL_Jobs.Max(m => (int?)m.JobId) ?? 0) + 1;
             }
             catch (Exception ex)
             {

@@ -402,9 +402,8 @@ namespace NorroRel
                         {
                             sp_GetJobDetailByJobIdResult jodOld = jobDetailOldList[i];
 
-                            // Unlike the job fields, line values are compared and logged raw, with
-                            // no "NA" substitution. A null and an empty string are treated as
-                            // different here and are written as they are.
+                            // Line values are compared raw: a null and an empty string count as
+                            // different. A null is logged as "NA".
                             if (jodOld.HAWBNo != jodNew.HAWBNo)
                                 auditTrailList.Add(new TBL_AuditTrail
                                     {
@@ -416,8 +415,8 @@ namespace NorroRel
                                         Action = "Edit",
                                         ActionDate = DateTime.Now,
                                         FieldName = "HAWB No. " + uiCount,
-                                        ChangeFrom = jodOld.HAWBNo,
-                                        ChangeTo = jodNew.HAWBNo,
+                                        ChangeFrom = jodOld.HAWBNo ?? "NA",
+                                        ChangeTo = jodNew.HAWBNo ?? "NA",
                                         ChangeBy = newJob.EditBy
                                     });
                             if (jodOld.AirwayBillNo != jodNew.AirwayBillNo)
@@ -431,8 +430,8 @@ namespace NorroRel
                                         Action = "Edit",
                                         ActionDate = DateTime.Now,
                                         FieldName = "Airway Bill No. " + uiCount,
-                                        ChangeFrom = jodOld.AirwayBillNo,
-                                        ChangeTo = jodNew.AirwayBillNo,
+                                        ChangeFrom = jodOld.AirwayBillNo ?? "NA",
+                                        ChangeTo = jodNew.AirwayBillNo ?? "NA",
                                         ChangeBy = newJob.EditBy
                                     });
                             if (jodOld.ManifestNo != jodNew.ManifestNo)
@@ -446,8 +445,8 @@ namespace NorroRel
                                         Action = "Edit",
                                         ActionDate = DateTime.Now,
                                         FieldName = "Manifest No. " + uiCount,
-                                        ChangeFrom = jodOld.ManifestNo,
-                                        ChangeTo = jodNew.ManifestNo,
+                                        ChangeFrom = jodOld.ManifestNo ?? "NA",
+                                        ChangeTo = jodNew.ManifestNo ?? "NA",
                                         ChangeBy = newJob.EditBy
                                     });
                             if (jodOld.ContainerNo != jodNew.ContainerNo)
@@ -461,8 +460,8 @@ namespace NorroRel
                                         Action = "Edit",
                                         ActionDate = DateTime.Now,
                                         FieldName = "Container No. " + uiCount,
-                                        ChangeFrom = jodOld.ContainerNo,
-                                        ChangeTo = jodNew.ContainerNo,
+                                        ChangeFrom = jodOld.ContainerNo ?? "NA",
+                                        ChangeTo = jodNew.ContainerNo ?? "NA",
                                         ChangeBy = newJob.EditBy
                                     });
                         }
@@ -714,7 +713,7 @@ namespace NorroRel
                 string deleteQuery = "DELETE FROM TBL_JobDocDetail WHERE JobId={0}";
                 // The {0} placeholder is sent as a query parameter, so the JobId is not spliced
                 // into the SQL text.
-                db.ExecuteQuery<TBL_JobDocDetail>(deleteQuery, j.JobId);
+                db.ExecuteCommand(deleteQuery, j.JobId);
                 db.SubmitChanges();
 
                 if (dicObj.Count() > 0)

@@ -27,7 +27,7 @@ namespace NorroRel
                     user.UserName = emp.UserName;
                     user.FirstName = emp.FirstName;
                     user.LastName = emp.LastName;
-                    user.IsActive = (emp.Inactive != null) ? (bool)emp.Inactive : true;
+                    user.IsActive = (emp.Inactive != null) ? !(bool)emp.Inactive : true;
                     return user;
                 }
                 else

@@ -251,7 +251,7 @@ namespace NorroRel
                         SubKey2 = "-",
                         Action = "Edit",
                         ActionDate = DateTime.Now,
-                        FieldName = "Opening Date",
+                        FieldName = "CR Expiry Date",
                         ChangeFrom = string.IsNullOrWhiteSpace(oldAccount.CRExpiryDt.ToString()) ? "NA" : oldAccount.CRExpiryDt.ToString(),
                         ChangeTo = string.IsNullOrWhiteSpace(newAccount.CRExpiryDt.ToString()) ? "NA" : newAccount.CRExpiryDt.ToString(),
                         ChangeBy = newAccount.EditBy

@@ -57,8 +57,8 @@ namespace NorroRel
                                     Action = "Edit",
                                     ActionDate = DateTime.Now,
                                     FieldName = "Acc Type",
-                                    ChangeFrom = OldExpense.TypeName,
-                                    ChangeTo = NewExpense.TypeName,
+                                    ChangeFrom = OldExpense.TypeName ?? "NA",
+                                    ChangeTo = NewExpense.TypeName ?? "NA",
                                     ChangeBy = NewExpense.EditBy,
                                 });
                             }
@@ -93,8 +93,8 @@ namespace NorroRel
                                     Action = "Edit",
                                     ActionDate = DateTime.Now,
                                     FieldName = "Acc Name",
-                                    ChangeFrom = OldExpense.ExpenseAccountName,
-                                    ChangeTo = NewExpense.ExpenseAccountName,
+                                    ChangeFrom = OldExpense.ExpenseAccountName ?? "NA",
+                                    ChangeTo = NewExpense.ExpenseAccountName ?? "NA",
                                     ChangeBy = NewExpense.EditBy
                                 });
                             }
@@ -147,8 +147,8 @@ namespace NorroRel
                                     Action = "Edit",
                                     ActionDate = DateTime.Now,
                                     FieldName = "Expense",
-                                    ChangeFrom = OldExpense.JobIncTypeDesc,
-                                    ChangeTo = NewExpense.JobIncTypeDesc,
+                                    ChangeFrom = OldExpense.JobIncTypeDesc ?? "NA",
+                                    ChangeTo = NewExpense.JobIncTypeDesc ?? "NA",
                                     ChangeBy = NewExpense.EditBy
                                 });
                             }

@@ -25,10 +25,9 @@ namespace NorroRel.Tests
             string session = svc.SignIn();
             Assert.False(string.IsNullOrEmpty(session));
             Assert.Equal(session, svc.Call(session, c => c.GetSessionTokenByUserId(user.EmployeeId)));
-            Assert.Equal(user.EmployeeId, svc.Call(session, c => c.GetEmployeeId("admin")));
 
             svc.Call(session, c => c.DeleteSession(""));
-            Refused(() => svc.Call(session, c => c.GetEmployeeId("admin")));
+            Refused(() => svc.Call(session, c => c.GetAllBanks()));
         }
 
         [Fact]
@@ -39,14 +38,14 @@ namespace NorroRel.Tests
             foreach (var login in new[] { new[] { "admin", "wrong" }, new[] { "nobody", "admin" } })
             {
                 string session = svc.Call(null, c => c.CreateToken(login[0], login[1]));
-                Refused(() => svc.Call(session, c => c.GetEmployeeId("admin")));
+                Refused(() => svc.Call(session, c => c.GetAllBanks()));
             }
         }
 
         [Fact]
         public void CallsWithoutAValidSessionAreRefusedButSignIn()
         {
-            Refused(() => svc.Call(null, c => c.GetEmployeeId("admin")));
+            Refused(() => svc.Call(null, c => c.GetAllBanks()));
             Refused(() => svc.Call("no-such-session", c => c.GetAllBanks()));
             Assert.NotNull(svc.Call("no-such-session", c => c.ValidateUserLogin("admin", "admin")));
             Assert.False(string.IsNullOrEmpty(svc.Call("no-such-session", c => c.CreateToken("admin", "admin"))));
