@@ -5,6 +5,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 mode=${1:-}
+shift || true
 [ "$mode" = test ] || [ "$mode" = start ] || { echo "usage: bash run.sh test|start" >&2; exit 2; }
 export MONO_ENV_OPTIONS=${MONO_ENV_OPTIONS:-}
 
@@ -17,7 +18,7 @@ fi
 # PostgreSQL 15 behind the stand-in.
 pg_ctlcluster 15 main start 2>/dev/null || true
 su postgres -c "psql -qc \"ALTER USER postgres PASSWORD 'postgres'\"" >/dev/null
-psql_db() { su postgres -c "psql -q -v ON_ERROR_STOP=1 -d $1 -f db/schema.sql -f db/procedures.sql -f db/seed.sql" >/dev/null; }
+psql_db() { su postgres -c "PGOPTIONS=--client-min-messages=warning psql -q -v ON_ERROR_STOP=1 -d $1 -f db/schema.sql $(printf -- "-f %s " db/proc-*.sql) -f db/seed.sql" >/dev/null; }
 if [ "$mode" = test ]; then
   db=telsator_test
   su postgres -c "dropdb --if-exists $db && createdb $db"
@@ -50,7 +51,7 @@ fi
 
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)
 set +e
-mono "$runner/xunit.console.exe" tests/bin/Debug/net48/NorroRel.Tests.dll -noshadow -xml tests/bin/results.xml
+mono "$runner/xunit.console.exe" tests/bin/Debug/net48/NorroRel.Tests.dll -noshadow -xml tests/bin/results.xml "$@"
 set -e
 python3 - tests/bin/results.xml <<'PY'
 import sys, xml.etree.ElementTree as ET

@@ -29,8 +29,8 @@ namespace NorroRel
 
         /// <summary>
         /// The named columns, in the given order. A name matches a property by its name or by the
-        /// Name of its ColumnAttribute ("Final Amount"), ignoring case; the column keeps the given
-        /// name.
+        /// Name of its ColumnAttribute ("Final Amount" or "[Final Amount]"), ignoring case; the
+        /// column keeps the given name.
         /// </summary>
         public static DataTable ToDataTable<T>(this string[] names, IEnumerable<T> rows)
         {
@@ -41,7 +41,7 @@ namespace NorroRel
             {
                 PropertyInfo prop = props.FirstOrDefault(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase))
                     ?? props.FirstOrDefault(p => p.GetCustomAttributes(typeof(ColumnAttribute), false).Cast<ColumnAttribute>()
-                        .Any(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase)));
+                        .Any(c => c.Name != null && string.Equals(c.Name.Trim('[', ']'), name, StringComparison.OrdinalIgnoreCase)));
                 if (prop == null)
                     throw new ArgumentException("No member of " + typeof(T).Name + " is named " + name);
                 picked.Add(prop);

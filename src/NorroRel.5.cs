@@ -713,7 +713,7 @@ namespace NorroRel
                 string deleteQuery = "DELETE FROM TBL_JobDocDetail WHERE JobId={0}";
                 // The {0} placeholder is sent as a query parameter, so the JobId is not spliced
                 // into the SQL text.
-                db.ExecuteCommand(deleteQuery, j.JobId);
+                db.ExecuteQuery<TBL_JobDocDetail>(deleteQuery, j.JobId);
                 db.SubmitChanges();
 
                 if (dicObj.Count() > 0)

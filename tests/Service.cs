@@ -1,6 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.Transactions;
 using Xunit;
 
 namespace NorroRel.Tests
@@ -12,14 +13,12 @@ namespace NorroRel.Tests
     public class Service : IDisposable
     {
         readonly ServiceHost host = Host.Program.Open();
-        readonly ChannelFactory<IPCFS> factory;
+        readonly BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
 
         public Service()
         {
-            var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
             binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
             binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
-            factory = new ChannelFactory<IPCFS>(binding, host.Description.Endpoints[0].Address);
         }
 
         /// <summary>A session of the seeded first user.</summary>
@@ -30,6 +29,8 @@ namespace NorroRel.Tests
 
         public T Call<T>(string session, Func<IPCFS, T> call)
         {
+            // Mono's channel takes its factory down with it, so each call has its own.
+            var factory = new ChannelFactory<IPCFS>(binding, host.Description.Endpoints[0].Address);
             IPCFS channel = factory.CreateChannel();
             try
             {
@@ -44,7 +45,7 @@ namespace NorroRel.Tests
             }
             finally
             {
-                ((IClientChannel)channel).Abort();
+                factory.Abort();
             }
         }
 
@@ -53,9 +54,20 @@ namespace NorroRel.Tests
             Call<object>(session, c => { call(c); return null; });
         }
 
+        /// <summary>
+        /// Runs SQL on the service's database, as the service's own DataContext sends it. The
+        /// test runner's thread carries an ambient transaction under Mono, which is suppressed so
+        /// that the change is committed.
+        /// </summary>
+        public void Sql(string sql, params object[] args)
+        {
+            using (new TransactionScope(TransactionScopeOption.Suppress))
+            using (var db = new DBDataContext())
+                db.ExecuteCommand(sql, args);
+        }
+
         public void Dispose()
         {
-            factory.Abort();
             host.Abort();
         }
     }

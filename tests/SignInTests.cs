@@ -9,10 +9,11 @@ namespace NorroRel.Tests
         readonly Service svc;
         public SignInTests(Service svc) { this.svc = svc; }
 
+        /// <summary>The inspector's refusal. Mono's dispatcher sends it without its detail.</summary>
         static void Refused(System.Action call)
         {
-            var fault = Assert.Throws<FaultException<MyFaultException>>(call);
-            Assert.True(fault.Detail.AcessDenied);
+            var fault = Assert.ThrowsAny<FaultException>(call);
+            Assert.Equal("Access denied", fault.Message);
         }
 
         [Fact]
@@ -49,6 +50,14 @@ namespace NorroRel.Tests
             Refused(() => svc.Call("no-such-session", c => c.GetAllBanks()));
             Assert.NotNull(svc.Call("no-such-session", c => c.ValidateUserLogin("admin", "admin")));
             Assert.False(string.IsNullOrEmpty(svc.Call("no-such-session", c => c.CreateToken("admin", "admin"))));
+        }
+    
+        [Fact]
+        public void AnExpiredSessionIsRefused()
+        {
+            string session = svc.SignIn();
+            svc.Sql("UPDATE tbl_session SET expirytime = {0} WHERE sessionkey = {1}", System.DateTime.Now.AddMinutes(-1), session);
+            Refused(() => svc.Call(session, c => c.GetAllBanks()));
         }
     }
 }

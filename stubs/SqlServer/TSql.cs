@@ -67,6 +67,7 @@ static class TSql
     {
         ["COUNT"] = a => $"CAST(count({a[0]}) AS integer)",
         ["COUNT_BIG"] = a => $"count({a[0]})",
+        ["SUM"] = a => $"pg_temp.tsum({a[0]})",   // session aggregates made at login (Program.cs)
         ["GETDATE"] = _ => "LOCALTIMESTAMP", ["SYSDATETIME"] = _ => "LOCALTIMESTAMP", ["CURRENT_TIMESTAMP"] = _ => "LOCALTIMESTAMP",
         ["GETUTCDATE"] = _ => "(now() AT TIME ZONE 'utc')", ["SYSUTCDATETIME"] = _ => "(now() AT TIME ZONE 'utc')",
         ["DATEADD"] = a => Part(a[0]) == "doy" || Part(a[0]) == "dow"
@@ -243,7 +244,7 @@ static class TSql
                             int j = Next(i + 1, b);
                             if (j < b && t[j].U == "AS") { sb.Append(" AS"); j = Next(j + 1, b); }
                             if (j < b && (t[j].K == K.QId || t[j].K == K.Word && !NotAlias.Contains(t[j].T))) { sb.Append(' ').Append(Emit(j, j + 1)); i = j; }
-                            sb.Append(" ON true");
+                            if (u == "OUTER") sb.Append(" ON true");
                             break;
                         }
                         if (nx < b && t[nx].K == K.LP)
@@ -289,17 +290,21 @@ static class TSql
             var res = new HashSet<int>(); var plus = new List<int>();
             for (int i = 0; i < t.Count; i++) if (t[i].K == K.Sym && t[i].T == "+") plus.Add(i);
             if (plus.Count == 0) return res;
-            var chain = new List<int>(); bool str = false; int prevRe = -1;
-            foreach (int p in plus)
+            for (int before = -1; before != res.Count;)   // to a fixed point: inner chains make outer operands strings
             {
-                int ls = OperandStart(t, p), re = OperandEnd(t, p);
-                int n = prevRe + 1; while (n < t.Count && t[n].K == K.Ws) n++;
-                if (chain.Count > 0 && n != p) { if (str) res.UnionWith(chain); chain.Clear(); str = false; }
-                chain.Add(p);
-                str |= IsStr(t, ls, p) || IsStr(t, p + 1, re + 1);
-                prevRe = re;
+                before = res.Count;
+                var chain = new List<int>(); bool str = false; int prevRe = -1;
+                foreach (int p in plus)
+                {
+                    int ls = OperandStart(t, p), re = OperandEnd(t, p);
+                    int n = prevRe + 1; while (n < t.Count && t[n].K == K.Ws) n++;
+                    if (chain.Count > 0 && n != p) { if (str) res.UnionWith(chain); chain.Clear(); str = false; }
+                    chain.Add(p);
+                    str |= IsStr(t, ls, p) || IsStr(t, p + 1, re + 1);
+                    prevRe = re;
+                }
+                if (str) res.UnionWith(chain);
             }
-            if (str) res.UnionWith(chain);
             return res;
 
             bool IsStr(List<Tok> t, int a, int b)
@@ -309,6 +314,18 @@ static class TSql
                     if (i < 0 || t[i].K == K.Ws || t[i].K == K.Sym) continue;
                     if (t[i].K == K.Str) return true;
                     if (t[i].K == K.Var) return isStringVar(t[i].T);
+                    if (t[i].K == K.LP)   // a group: a string when it holds a string '+' chain, or a CASE giving strings
+                    {
+                        int d = 0, j = i;
+                        for (; j < b && j < t.Count; j++)
+                        {
+                            if (t[j].K == K.LP) d++; else if (t[j].K == K.RP && --d == 0) break;
+                            else if (d == 1 && res.Contains(j)) return true;
+                        }
+                        for (int k = i + 1; k < j; k++)
+                            if (t[k].K == K.Word && t[k].U is "THEN" or "ELSE" && IsStr(t, k + 1, j)) return true;
+                        return false;
+                    }
                     if (t[i].K == K.Word && t[i].U is "CONVERT" or "CAST")
                     {
                         var inner = Text(t, i, b).ToUpperInvariant();
@@ -327,8 +344,8 @@ static class TSql
             if (t[i].K == K.RP)
             {
                 int d = 0; for (; i >= 0; i--) { if (t[i].K == K.RP) d++; else if (t[i].K == K.LP && --d == 0) break; }
-                int j = i - 1; while (j >= 0 && t[j].K == K.Ws) j--;
-                if (j >= 0 && t[j].K == K.Word) i = j;
+                if (i > 0 && t[i - 1].K == K.Word) i--;   // a function call: name right against its '('
+
             }
             while (i >= 2 && t[i - 1].K == K.Dot) i -= 2;
             return i;
@@ -338,8 +355,7 @@ static class TSql
             int i = p + 1; while (i < t.Count && t[i].K == K.Ws) i++;
             if (i >= t.Count) return t.Count - 1;
             while (i + 2 < t.Count && t[i + 1].K == K.Dot) i += 2;
-            int j = i + 1; while (j < t.Count && t[j].K == K.Ws) j++;
-            if (t[i].K == K.Word && j < t.Count && t[j].K == K.LP) i = j;
+            if (t[i].K == K.Word && i + 1 < t.Count && t[i + 1].K == K.LP) i++;
             if (t[i].K == K.LP) { int d = 0; for (; i < t.Count; i++) { if (t[i].K == K.LP) d++; else if (t[i].K == K.RP && --d == 0) break; } }
             return Math.Min(i, t.Count - 1);
         }
