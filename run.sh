@@ -16,7 +16,7 @@ if ! command -v mono >/dev/null || [ ! -e /usr/lib/mono/4.5/System.Data.Linq.dll
 fi
 
 # PostgreSQL 15 behind the stand-in.
-pg_ctlcluster 15 main start 2>/dev/null || true
+pg_ctlcluster 15 main start >/dev/null 2>&1 || true
 su postgres -c "psql -qc \"ALTER USER postgres PASSWORD 'postgres'\"" >/dev/null
 psql_db() { su postgres -c "PGOPTIONS=--client-min-messages=warning psql -q -v ON_ERROR_STOP=1 -d $1 -f db/schema.sql $(printf -- "-f %s " db/proc-*.sql) -f db/seed.sql" >/dev/null; }
 if [ "$mode" = test ]; then
