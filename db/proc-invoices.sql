@@ -32,50 +32,55 @@ $$;
 
 -- ---------------------------------------------------------------- J8 invoices
 
--- The three table-valued parameters arrive as json: an array of rows, each row an array of the
--- values by column position (the order of the DataTable columns in SaveInvoice).
+-- The three table-valued parameters arrive as json: an array with one object per row, keys "c1",
+-- "c2", … by column position (the order of the DataTable columns in SaveInvoice).
+-- A datetime as a SQL Server datetime column keeps it (1/300 s, read back to the millisecond):
+-- the table types of usp_SaveInvoice hold datetime, and LINQ to SQL later compares the stored
+-- value with the one it read when it updates the row.
+CREATE OR REPLACE FUNCTION dbo.inv_datetime(t timestamp) RETURNS timestamp
+LANGUAGE sql IMMUTABLE AS $$
+	SELECT date_trunc('second', t) + round(round(extract(microseconds FROM t) % 1000000 * 0.0003) / 0.3) * interval '1 millisecond'
+$$;
+
 DROP FUNCTION IF EXISTS dbo.usp_saveinvoice(json, json, json);
 CREATE OR REPLACE FUNCTION dbo.usp_saveinvoice(invoice json, invoicedetails json, jobdata json)
 RETURNS TABLE(result integer)
 LANGUAGE plpgsql AS $$
 #variable_conflict use_column
 DECLARE
-	v json;
-	d json;
+	v record;
 	vinvid integer;
 BEGIN
-	FOR v IN SELECT * FROM json_array_elements(coalesce(usp_saveinvoice.invoice, '[]'::json)) LOOP
-		vinvid := (v->>9)::integer;
+	FOR v IN SELECT * FROM json_to_recordset(coalesce(usp_saveinvoice.invoice, '[]'::json)) AS t(c1 timestamp, c2 smallint,
+		c3 varchar, c4 boolean, c5 varchar, c6 timestamp, c7 smallint, c8 timestamp, c9 smallint, c10 integer, c11 numeric,
+		c12 varchar, c13 varchar, c14 varchar, c15 varchar, c16 varchar, c17 boolean, c18 smallint) LOOP
+		vinvid := v.c10;
 		IF EXISTS (SELECT 1 FROM dbo.tbl_invoice t WHERE t.invid = vinvid) THEN
-			UPDATE dbo.tbl_invoice t SET invdate = (v->>0)::timestamp, invtypeid = (v->>1)::smallint,
-				typeno = v->>2, isactive = (v->>3)::boolean, remarks = v->>4,
-				editdt = (v->>7)::timestamp, inveditbyid = (v->>8)::smallint, invmarkup = (v->>10)::numeric,
-				editby = v->>14, invtypedesc = v->>15, istemporary = (v->>16)::boolean, shipmentid = (v->>17)::smallint
+			UPDATE dbo.tbl_invoice t SET invdate = dbo.inv_datetime(v.c1), invtypeid = v.c2, typeno = v.c3, isactive = v.c4, remarks = v.c5,
+				editdt = dbo.inv_datetime(v.c8), inveditbyid = v.c9, invmarkup = v.c11, editby = v.c15, invtypedesc = v.c16,
+				istemporary = v.c17, shipmentid = v.c18
 			WHERE t.invid = vinvid;
 		ELSE
 			INSERT INTO dbo.tbl_invoice (invdate, invtypeid, typeno, isactive, remarks, adddt, invaddbyid, editdt,
 				inveditbyid, invid, invmarkup, invprefix, invref, addby, editby, invtypedesc, istemporary, shipmentid)
-			VALUES ((v->>0)::timestamp, (v->>1)::smallint, v->>2, (v->>3)::boolean, v->>4, (v->>5)::timestamp,
-				(v->>6)::smallint, (v->>7)::timestamp, (v->>8)::smallint, vinvid, (v->>10)::numeric, v->>11, v->>12,
-				v->>13, v->>14, v->>15, (v->>16)::boolean, (v->>17)::smallint);
+			VALUES (dbo.inv_datetime(v.c1), v.c2, v.c3, v.c4, v.c5, dbo.inv_datetime(v.c6), v.c7, dbo.inv_datetime(v.c8), v.c9, vinvid, v.c11, v.c12, v.c13, v.c14, v.c15, v.c16, v.c17, v.c18);
 		END IF;
 	END LOOP;
 
-	FOR v IN SELECT * FROM json_array_elements(coalesce(usp_saveinvoice.jobdata, '[]'::json)) LOOP
-		UPDATE dbo.tbl_job j SET invoiceto = (v->>0)::integer, carrierid = (v->>1)::smallint, carrierdesc = v->>2,
-			arrivaldate = (v->>3)::timestamp, deliverydate = (v->>4)::timestamp, transportername = v->>5,
-			hasinactiveinvoice = (v->>6)::boolean, invoiced = (v->>7)::boolean
-		WHERE j.jobid = (v->>8)::integer;
+	FOR v IN SELECT * FROM json_to_recordset(coalesce(usp_saveinvoice.jobdata, '[]'::json)) AS t(c1 integer, c2 smallint,
+		c3 varchar, c4 timestamp, c5 timestamp, c6 varchar, c7 boolean, c8 boolean, c9 integer) LOOP
+		UPDATE dbo.tbl_job j SET invoiceto = v.c1, carrierid = v.c2, carrierdesc = v.c3, arrivaldate = dbo.inv_datetime(v.c4),
+			deliverydate = dbo.inv_datetime(v.c5), transportername = v.c6, hasinactiveinvoice = v.c7, invoiced = v.c8
+		WHERE j.jobid = v.c9;
 	END LOOP;
 
 	IF vinvid IS NOT NULL THEN
 		DELETE FROM dbo.tbl_invoicedetail t WHERE t.invid = vinvid;
 	END IF;
-	FOR d IN SELECT * FROM json_array_elements(coalesce(usp_saveinvoice.invoicedetails, '[]'::json)) LOOP
-		INSERT INTO dbo.tbl_invoicedetail (jobinctypeid, invnarration, invmarkup, invamount, invid, "vat%", vatamount, invamtincvat)
-		VALUES ((d->>0)::smallint, d->>1, (d->>2)::numeric, (d->>3)::numeric, (d->>4)::integer,
-			(d->>5)::double precision, (d->>6)::double precision, (d->>7)::double precision);
-	END LOOP;
+	INSERT INTO dbo.tbl_invoicedetail (jobinctypeid, invnarration, invmarkup, invamount, invid, "vat%", vatamount, invamtincvat)
+	SELECT d.c1, d.c2, d.c3, d.c4, d.c5, d.c6, d.c7, d.c8
+	FROM json_to_recordset(coalesce(usp_saveinvoice.invoicedetails, '[]'::json)) AS d(c1 smallint, c2 varchar, c3 numeric,
+		c4 numeric, c5 integer, c6 double precision, c7 double precision, c8 double precision);
 
 	RETURN QUERY SELECT 1;
 END $$;

@@ -710,7 +710,8 @@ BEGIN
 END $$;
 
 -- Outstanding per invoiced account as on @AsOn: invoices - receipts (as the detailed form).
--- AccId 0 = all accounts; CustType is the account TypeId (0 = all).
+-- AccId 0 = all accounts; CustType is the account TypeId (0 = all). "Invoice to" is the invoiced
+-- account's name (the summarized report keeps only it, the contact numbers, Balance and Followup by).
 DROP FUNCTION IF EXISTS dbo.sp_outstandingstmtsummarized(integer, integer, date);
 DROP TYPE IF EXISTS dbo.sp_outstandingstmtsummarized_result;
 CREATE TYPE dbo.sp_outstandingstmtsummarized_result AS (geninfoid integer, customer varchar, "invoice to" varchar,
@@ -721,8 +722,8 @@ RETURNS SETOF dbo.sp_outstandingstmtsummarized_result
 LANGUAGE plpgsql AS $$
 BEGIN
 	RETURN QUERY
-	SELECT x.geninfoid, x.firstname, x.address, x.phone, x.mobile, x.fax, x.followupby, x.inv, x.rec, x.inv - x.rec
-	FROM (SELECT a.geninfoid, a.firstname::varchar AS firstname, a.address::varchar AS address,
+	SELECT x.geninfoid, x.firstname, x.firstname, x.phone, x.mobile, x.fax, x.followupby, x.inv, x.rec, x.inv - x.rec
+	FROM (SELECT a.geninfoid, a.firstname::varchar AS firstname,
 	             (SELECT string_agg(n.contactnmbr, ', ') FROM dbo.tbl_accountcontactnmbr n WHERE n.geninfoid = a.geninfoid AND n.conatcttype = 'P')::varchar AS phone,
 	             (SELECT string_agg(n.contactnmbr, ', ') FROM dbo.tbl_accountcontactnmbr n WHERE n.geninfoid = a.geninfoid AND n.conatcttype = 'M')::varchar AS mobile,
 	             (SELECT string_agg(n.contactnmbr, ', ') FROM dbo.tbl_accountcontactnmbr n WHERE n.geninfoid = a.geninfoid AND n.conatcttype = 'F')::varchar AS fax,

@@ -768,13 +768,12 @@ namespace NorroRel
 		}
 		
 		/// <summary>
-		/// Unlike the other wrappers, this one is marked composable and hands back ReturnValue
-		/// uncast as object, so callers must cast it themselves.
+		/// Unlike the other wrappers, this one is marked composable (a scalar function called in a SELECT).
 		/// </summary>
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.sp_AlterGetInvoiceSearch", IsComposable=true)]
-		public object sp_AlterGetInvoiceSearch()
+		public System.Nullable<int> sp_AlterGetInvoiceSearch()
 		{
-			return ((object)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod()))).ReturnValue));
+			return ((System.Nullable<int>)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod()))).ReturnValue));
 		}
 		
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.sp_AlterGetAllStatementOfAccounts")]

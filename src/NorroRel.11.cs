@@ -344,7 +344,7 @@ namespace NorroRel
             int count;
             try 
             {
-                count = db.TBL_StorageLocations.Max(x => x.StorageLocID) + 1;
+                count = (db.TBL_StorageLocations.Max(x => (int?)x.StorageLocID) ?? 0) + 1;
             }
             catch (Exception e)
             {
@@ -363,7 +363,7 @@ namespace NorroRel
             int count;
             try 
             {
-                count = db.TBL_Carriers.Max(x => x.CarrierID) + 1;
+                count = (db.TBL_Carriers.Max(x => (int?)x.CarrierID) ?? 0) + 1;
             }
             catch (Exception e)
             {
@@ -382,7 +382,7 @@ namespace NorroRel
             int count;
             try 
             {
-                count = db.TBL_InvTypes.Max(x => x.InvTypeID) + 1;
+                count = (db.TBL_InvTypes.Max(x => (int?)x.InvTypeID) ?? 0) + 1;
             }
             catch (Exception e)
             {
@@ -420,7 +420,7 @@ namespace NorroRel
             int count;
             try 
             {
-                count = db.TBL_Departments.Max(x => x.DeptId) + 1;
+                count = (db.TBL_Departments.Max(x => (int?)x.DeptId) ?? 0) + 1;
             }
             catch (Exception e)
             {
@@ -439,7 +439,7 @@ namespace NorroRel
             int count;
             try 
             {
-                count = db.TBL_Positions.Max(x => x.PosId) + 1;
+                count = (db.TBL_Positions.Max(x => (int?)x.PosId) ?? 0) + 1;
             }
             catch (Exception e)
             {
@@ -458,7 +458,7 @@ namespace NorroRel
             int count;
             try 
             {
-                count = db.TBL_Sites.Max(x => x.SiteId) + 1;
+                count = (db.TBL_Sites.Max(x => (int?)x.SiteId) ?? 0) + 1;
             }
             catch (Exception e)
             {

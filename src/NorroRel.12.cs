@@ -158,8 +158,24 @@ namespace NorroRel
 
         public List<sp_GetExpenseSearchDetailResult> GetExpenseDetail1(List<string> str = null)
         {
-            // Always returns an empty list, whatever is passed.
-            return new List<sp_GetExpenseSearchDetailResult>();
+            try
+            {
+                return db.sp_GetExpenseSearchDetail(Convert.ToDateTime(str[0]), Convert.ToDateTime(str[1]), Convert.ToDateTime(str[2]),
+                    Convert.ToDateTime(str[3]), str[4], Convert.ToInt32(str[5]), str[6], str[7], str[8], str[9], Convert.ToInt32(str[10]), str[11],
+                    Convert.ToInt32(str[12]), Convert.ToInt32(str[13]), Convert.ToDecimal(str[14]),
+                    Convert.ToDateTime(str[15]), Convert.ToDateTime(str[16]), Convert.ToDateTime(str[17]), Convert.ToDateTime(str[18]),
+                    Convert.ToDateTime(str[19]), Convert.ToDateTime(str[20]), Convert.ToInt32(str[21]), Convert.ToInt32(str[22]),
+                    Convert.ToInt32(str[23]), Convert.ToInt32(str[24]),
+                    Convert.ToInt32(str[25]), Convert.ToInt32(str[26]), Convert.ToInt32(str[27]), Convert.ToInt32(str[28])).ToList();
+            }
+            catch (Exception ex)
+            {
+                throw new FaultException<MyFaultException>(new MyFaultException()
+                {
+                    ErrorMessage = ex.Message,
+                    StackTraceMessage = ex.StackTrace
+                });
+            }
         }
         #endregion
         public List<TBL_CargoType> GetCargoType()

@@ -287,7 +287,9 @@ namespace NorroRel
                 System.Data.DataTable dt = new System.Data.DataTable();
                 if (Summarized == true)
                 {
-                    dt = CompressedBinaryConverterData.ToDataTable(columnsToRemove, Result);
+                    dt = CompressedBinaryConverterData.ToDataTable(Result);
+                    foreach (string column in columnsToRemove)
+                        dt.Columns.Remove(column.Replace(' ', '_'));
                 }
                 else
                 {

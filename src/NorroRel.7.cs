@@ -110,7 +110,7 @@ namespace NorroRel
                 }
 
                 // Invoice To holds an account id, so both ids are resolved to account first names
-                // for the log; a blank name is written as "NA".
+                // for the log; a blank name or a missing account is written as "NA".
                 if (newJob.InvoiceTo != oldJob.InvoiceTo)
                 {
                     var oldInvoiceTo = db.TBL_Accounts.Where(m => m.GenInfoId.Equals(oldJob.InvoiceTo)).FirstOrDefault();
@@ -126,8 +126,8 @@ namespace NorroRel
                         Action = "Edit",
                         ActionDate = DateTime.Now,
                         FieldName = "Invoice To",
-                        ChangeFrom = (string.IsNullOrWhiteSpace(Convert.ToString(oldInvoiceTo.FirstName)) ? "NA" : Convert.ToString(oldInvoiceTo.FirstName)),
-                        ChangeTo = (string.IsNullOrWhiteSpace(Convert.ToString(newInvoiceTo.FirstName)) ? "NA" : Convert.ToString(newInvoiceTo.FirstName)),
+                        ChangeFrom = (string.IsNullOrWhiteSpace(Convert.ToString(oldInvoiceTo?.FirstName)) ? "NA" : Convert.ToString(oldInvoiceTo.FirstName)),
+                        ChangeTo = (string.IsNullOrWhiteSpace(Convert.ToString(newInvoiceTo?.FirstName)) ? "NA" : Convert.ToString(newInvoiceTo.FirstName)),
                         ChangeBy = newInv.EditBy
                     });
                 }
@@ -251,7 +251,8 @@ namespace NorroRel
                 #endregion
                 #region Edit Records        
                 // Shipment ids are resolved to shipment names, and these checks use IsNullOrEmpty,
-                // so a whitespace-only name is logged as is instead of as "NA".
+                // so a whitespace-only name is logged as is instead of as "NA"; a missing shipment
+                // (no id on one side) is "NA".
                 if (newInv.ShipmentID != oldInv.ShipmentID)
                 {
                     var newShipmnts = db.TBL_Shipments.Where(m => m.Id.Equals(newInv.ShipmentID)).FirstOrDefault();
@@ -266,8 +267,8 @@ namespace NorroRel
                         Action = "Edit",
                         ActionDate = DateTime.Now,
                         FieldName = "Shipment",
-                        ChangeFrom = (string.IsNullOrEmpty(oldShipmnts.Shipment) ? "NA" : oldShipmnts.Shipment),
-                        ChangeTo = (string.IsNullOrEmpty(newShipmnts.Shipment) ? "NA" : newShipmnts.Shipment),
+                        ChangeFrom = (string.IsNullOrEmpty(oldShipmnts?.Shipment) ? "NA" : oldShipmnts.Shipment),
+                        ChangeTo = (string.IsNullOrEmpty(newShipmnts?.Shipment) ? "NA" : newShipmnts.Shipment),
                         ChangeBy = newInv.EditBy
                     });
                 }

@@ -115,9 +115,8 @@ namespace NorroRel
                     }
                     if (newJob.InvoiceTo != oldJob.InvoiceTo)//Invoice To
                     {
-                        // Accounts are matched on GenInfoId for display only. If either account
-                        // row is missing, reading FirstName throws and the whole save fails as a
-                        // fault.
+                        // Accounts are matched on GenInfoId for display only; a missing account
+                        // row is written as "NA".
                         var invoiceToOld = db.TBL_Accounts.Where(m => m.GenInfoId.Equals(oldJob.InvoiceTo)).FirstOrDefault();
                         var invoiceToNew = db.TBL_Accounts.Where(m => m.GenInfoId.Equals(newJob.InvoiceTo)).FirstOrDefault();
                         
@@ -131,8 +130,8 @@ namespace NorroRel
                             Action = "Edit",
                             ActionDate = DateTime.Now,
                             FieldName = "Invoice To",
-                            ChangeFrom = string.IsNullOrWhiteSpace(Convert.ToString(invoiceToOld.FirstName)) ? "NA" : Convert.ToString(invoiceToOld.FirstName),
-                            ChangeTo = string.IsNullOrWhiteSpace(Convert.ToString(invoiceToNew.FirstName)) ? "NA" : Convert.ToString(invoiceToNew.FirstName),
+                            ChangeFrom = string.IsNullOrWhiteSpace(Convert.ToString(invoiceToOld?.FirstName)) ? "NA" : Convert.ToString(invoiceToOld.FirstName),
+                            ChangeTo = string.IsNullOrWhiteSpace(Convert.ToString(invoiceToNew?.FirstName)) ? "NA" : Convert.ToString(invoiceToNew.FirstName),
                             ChangeBy = newInv.EditBy
                         });
                     }
@@ -253,7 +252,7 @@ namespace NorroRel
                     if (newInv.ShipmentID != oldInv.ShipmentID)//Shipment
                     {
                         // Shipment names come from TBL_Shipments. A missing shipment row,
-                        // including a null id on either side, throws when Shipment is read.
+                        // including a null id on either side, is written as "NA".
                         var shipmentNew = db.TBL_Shipments.Where(m => m.Id.Equals(newInv.ShipmentID)).FirstOrDefault();
                         var shipmentOld = db.TBL_Shipments.Where(m => m.Id.Equals(oldInv.ShipmentID)).FirstOrDefault();
 
@@ -267,8 +266,8 @@ namespace NorroRel
                             Action = "Edit",
                             ActionDate = DateTime.Now,
                             FieldName = "Shipment",
-                            ChangeFrom = String.IsNullOrEmpty(shipmentOld.Shipment) ? "NA" : shipmentOld.Shipment,
-                            ChangeTo = String.IsNullOrEmpty(shipmentNew.Shipment) ? "NA" : shipmentNew.Shipment,
+                            ChangeFrom = String.IsNullOrEmpty(shipmentOld?.Shipment) ? "NA" : shipmentOld.Shipment,
+                            ChangeTo = String.IsNullOrEmpty(shipmentNew?.Shipment) ? "NA" : shipmentNew.Shipment,
                             ChangeBy = newInv.EditBy
                         });
                     }

@@ -432,7 +432,7 @@ namespace NorroRel
 			OnCreated();
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CancelChequeId", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CancelChequeId", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int CancelChequeId
 		{
 			get
@@ -472,7 +472,7 @@ namespace NorroRel
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GenInfoId", DbType="Int NOT NULL", IsPrimaryKey=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GenInfoId", DbType="Int NOT NULL")]
 		public int GenInfoId
 		{
 			get
@@ -492,7 +492,7 @@ namespace NorroRel
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChequeNo", DbType="VarChar(6) NOT NULL", CanBeNull=false, IsPrimaryKey=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChequeNo", DbType="VarChar(6) NOT NULL", CanBeNull=false)]
 		public string ChequeNo
 		{
 			get

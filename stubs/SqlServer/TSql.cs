@@ -82,6 +82,7 @@ static class TSql
         ["CHARINDEX"] = a => a.Length == 2 ? $"strpos({a[1]}, {a[0]})"
             : $"(CASE WHEN strpos(substr({a[1]}, {a[2]}), {a[0]}) = 0 THEN 0 ELSE strpos(substr({a[1]}, {a[2]}), {a[0]}) + ({a[2]}) - 1 END)",
         ["ISNULL"] = a => $"coalesce({a[0]}, {a[1]})",
+        ["COALESCE"] = a => a.Length == 2 && a[1].StartsWith("$") ? $"pg_catalog.tsql_coalesce({a[0]}, {a[1]})" : $"coalesce({string.Join(", ", a)})",
         ["SCOPE_IDENTITY"] = _ => "lastval()",
         ["IDENT_CURRENT"] = _ => "lastval()",
         ["NEWID"] = _ => "gen_random_uuid()",
