@@ -240,6 +240,8 @@ namespace NorroRel
                 else
                 {
                     receipt.RVDate = r.RVDate;
+                    receipt.RByID = r.RByID;
+                    receipt.GenInfoId_RvInvoiceTo = r.GenInfoId_RvInvoiceTo;
                     receipt.IsCancelled = r.IsCancelled;
                     receipt.Remarks = r.Remarks;
                     receipt.EditDT = r.EditDT;

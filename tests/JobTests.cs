@@ -139,25 +139,28 @@ namespace NorroRel.Tests
             Assert.Empty(svc.Call(s, c => c.GetReceiptForJob(job.JobId)));
             Assert.Empty(svc.Call(s, c => c.GetPaymentForJob(job.JobId)));
 
-            // The invoice shares the job's id; the job is then flagged invoiced, as SaveInvoice does.
-            svc.Sql("INSERT INTO dbo.tbl_invoice (invid, invprefix, invref, invdate, isactive) VALUES ({0}, 'INV', {1}, {2}, true)", job.JobId, job.JobId.ToString(), DateTime.Today);
-            svc.Sql("UPDATE dbo.tbl_job SET invoiced = true WHERE jobid = {0}", job.JobId);
-            int rv = job.JobId + 900000, pv = job.JobId + 900000;
-            svc.Sql("INSERT INTO dbo.tbl_receipt (rvid, rvref, rvdate, geninfoid_rvinvoiceto, iscancelled) VALUES ({0}, {1}, {2}, {3}, false)", rv, "RV" + rv, DateTime.Today, customer);
-            svc.Sql("INSERT INTO dbo.tbl_receiptdetail (rvid, jobid, amount, iscancelled) VALUES ({0}, {1}, 12.5, false)", rv, job.JobId);
-            svc.Sql("INSERT INTO dbo.tbl_payment (pvid, pvref, pvdate, geninfoid_paytoaccount, iscancelled) VALUES ({0}, {1}, {2}, {3}, false)", pv, "PV" + pv, DateTime.Today, customer);
-            svc.Sql("INSERT INTO dbo.tbl_paymentdetail (pvid, jobid, amount, iscancelled) VALUES ({0}, {1}, 7.25, false)", pv, job.JobId);
+            // Through the invoice, receipt and payment operations: the invoice shares the job's id.
+            string inv = Unique("I");
+            var line = new TBL_InvoiceDetail { JobIncTypeID = 1, InvMarkup = 0, InvAmount = 100, VAT_ = 0, VATAmount = 0, InvAmtIncVAT = 100 };
+            Assert.True(svc.Call(s, c => c.SaveInvoice(new TBL_Invoice { InvId = job.JobId, InvPrefix = inv, InvRef = "1", InvNumber = inv + "1", InvDate = DateTime.Today, IsActive = true, IsTemporary = false, AddBy = "admin", AddDT = DateTime.Now },
+                new TBL_Job { JobId = job.JobId, InvoiceTo = customer, Invoiced = true, HasInactiveInvoice = false }, new List<TBL_InvoiceDetail> { line })));
+            int rv = svc.Call(s, c => c.GetReceiptId());
+            Assert.True(svc.Call(s, c => c.SaveReceipt(new TBL_Receipt { RvId = rv, RVRef = "RV" + rv, RVDate = DateTime.Today, RByID = 1, GenInfoId_RvInvoiceTo = customer, Amount = 12.5m, IsCancelled = false, IsTransfer = false, AddBy = "admin", AddDT = DateTime.Now },
+                new List<TBL_ReceiptDetail> { new TBL_ReceiptDetail { JobId = job.JobId, Amount = 12.5m, IsCancelled = false, IsInvoiced = true, AddBy = "admin", AddDt = DateTime.Now } })));
+            int pv = svc.Call(s, c => c.GetPaymentMaxId());
+            Assert.True(svc.Call(s, c => c.SavePayment(new TBL_Payment { PvId = pv, PVRef = "PV" + pv, PvRefPrefix = "PV", PvRefSuffix = pv.ToString(), PVDate = DateTime.Today, PaymentToTypeID = 6, GenInfoId_PayToAccount = customer, Amount = 7.25m, IsCancelled = false, Addby = "admin", AddDt = DateTime.Now },
+                new List<TBL_PaymentDetail> { new TBL_PaymentDetail { JobId = job.JobId, JobIncTypeID = 0, Amount = 7.25m, ExpAmount = 7.25m, IsCancelled = false } }, new List<TBL_PaymentChqDetail>(), 5)));
 
             Assert.True(svc.Call(s, c => c.IsJobInvoiced(job.JobId)));
             Assert.True(svc.Call(s, c => c.CheckActiveInvoice(job.JobId)));
             Assert.True(svc.Call(s, c => c.IsReceiptCreatedForJob(job.JobId)));
-            Assert.Equal("INV" + job.JobId, svc.Call(s, c => c.GetInvoiceForJob(job.JobId)).InvoiceRef);
+            Assert.Equal(inv + "1", svc.Call(s, c => c.GetInvoiceForJob(job.JobId)).InvoiceRef);
             Assert.Equal(12.5m, Assert.Single(svc.Call(s, c => c.GetReceiptForJob(job.JobId))).Amount);
             Assert.Equal(7.25m, Assert.Single(svc.Call(s, c => c.GetPaymentForJob(job.JobId))).Amount);
             Assert.DoesNotContain(svc.Call(s, c => c.SelectAllCustomerJobs(customer)), j => j.JobId == job.JobId);
 
             // An invoice put on hold leaves the job invoiced but not actively.
-            svc.Sql("UPDATE dbo.tbl_job SET hasinactiveinvoice = true WHERE jobid = {0}", job.JobId);
+            Assert.True(svc.Call(s, c => c.SaveInvoicesOnHoldStatus(new List<int> { job.JobId }, new List<int>(), new List<int>())));
             Assert.False(svc.Call(s, c => c.CheckActiveInvoice(job.JobId)));
             Assert.Contains(svc.Call(s, c => c.SelectAllCustomerJobs(customer)), j => j.JobId == job.JobId);
         }

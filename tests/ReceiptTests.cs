@@ -66,18 +66,18 @@ namespace NorroRel.Tests
 
             TBL_Receipt edit = svc.Call(s, c => c.SelectReceipt(r.RvId));
             Assert.Equal("654321", edit.ChequeNo);
-            edit.ChequeNo = "111111"; edit.Amount = 150; edit.Remarks = "less for b"; edit.EditBy = "admin"; edit.EditDT = DateTime.Now;
+            edit.ChequeNo = "111111"; edit.RByID = 3; edit.Amount = 150; edit.Remarks = "less for b"; edit.EditBy = "admin"; edit.EditDT = DateTime.Now;
             Save(s, edit, Line(a, 110), Line(b, 40));
 
             Assert.Equal(new decimal?[] { 110, 40 }, svc.Call(s, c => c.GetReceiptDetail(r.RvId)).OrderBy(d => d.JobId).Select(d => d.Amount).ToArray());
             Assert.Equal(10m, Assert.Single(svc.Call(s, c => c.GetPendingInvoices(cust))).Balance);
             var audit = svc.Call(s, c => c.GetReceiptAuditTrail(r.RVRef));
             Assert.Contains(audit, x => x.FieldName == "Cheque No" && x.ChangeFrom == "654321" && x.ChangeTo == "111111");
-            Assert.Contains(audit, x => x.FieldName == "Remarks");
+            Assert.Contains(audit, x => x.FieldName == "Rec By" && x.ChangeFrom == "Cheque" && x.ChangeTo == "Bank Transfer");
             Assert.Equal(2, svc.Call(s, c => c.GetReceiptHistoryAuditTrail(r.RvId)).Count);
             var print = svc.Call(s, c => c.GenerateReceiptPrint(r.RvId, 1));
             Assert.Equal(2, print.Count);
-            Assert.All(print, p => { Assert.Equal(name, p.ReceivedFrom); Assert.Equal("111111", p.ChequeNo); Assert.Equal("Cheque", p.RByDesc); });
+            Assert.All(print, p => { Assert.Equal(name, p.ReceivedFrom); Assert.Equal("111111", p.ChequeNo); Assert.Equal("Bank Transfer", p.RByDesc); });
         }
 
         [Fact]
