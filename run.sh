@@ -7,18 +7,17 @@ cd "$(dirname "$0")"
 mode=${1:-}
 shift || true
 [ "$mode" = test ] || [ "$mode" = start ] || { echo "usage: bash run.sh test|start" >&2; exit 2; }
-export MONO_ENV_OPTIONS=${MONO_ENV_OPTIONS:-}
 
-# Mono runs the .NET Framework build; install it on a new machine.
-if ! command -v mono >/dev/null || [ ! -e /usr/lib/mono/4.5/System.Data.Linq.dll ] || [ ! -e /usr/lib/mono/4.5/System.ServiceModel.dll ]; then
+# Mono runs the .NET Framework build, PostgreSQL 15 holds the data: install them on a new machine.
+if ! command -v mono >/dev/null || ! command -v pg_ctlcluster >/dev/null || [ ! -e /usr/lib/mono/4.5/System.Data.Linq.dll ] || [ ! -e /usr/lib/mono/4.5/System.ServiceModel.dll ]; then
   apt-get update -qq
-  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel libmono-system-data-linq4.0-cil libmono-system-servicemodel4.0a-cil >/dev/null
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel libmono-system-data-linq4.0-cil libmono-system-servicemodel4.0a-cil postgresql-15 >/dev/null
 fi
 
 # PostgreSQL 15 behind the stand-in.
 pg_ctlcluster 15 main start >/dev/null 2>&1 || true
 su postgres -c "psql -qc \"ALTER USER postgres PASSWORD 'postgres'\"" >/dev/null
-psql_db() { su postgres -c "PGOPTIONS=--client-min-messages=warning psql -q -v ON_ERROR_STOP=1 -d $1 -f db/schema.sql $(printf -- "-f %s " db/proc-*.sql) -f db/seed.sql" >/dev/null; }
+psql_db() { su postgres -c "PGOPTIONS=--client-min-messages=warning psql -q -v ON_ERROR_STOP=1 -d $1 -f db/schema.sql -f db/procedures.sql -f db/seed.sql" >/dev/null; }
 if [ "$mode" = test ]; then
   db=telsator_test
   su postgres -c "dropdb --if-exists $db && createdb $db"
@@ -31,8 +30,8 @@ else
   fi
 fi
 
-dotnet build -v q -nologo stubs/SqlServer/SqlServer.csproj >/dev/null
-dotnet build -v q -nologo tests/tests.csproj >/dev/null
+dotnet build -nologo -v q -clp:ErrorsOnly stubs/SqlServer/SqlServer.csproj
+dotnet build -nologo -v q -clp:ErrorsOnly tests/tests.csproj
 
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
@@ -50,9 +49,9 @@ if [ "$mode" = start ]; then
 fi
 
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)
-set +e
-mono "$runner/xunit.console.exe" tests/bin/Debug/net48/NorroRel.Tests.dll -noshadow -xml tests/bin/results.xml "$@"
-set -e
+rm -f tests/bin/results.xml
+# Under Mono the runner has been seen to hang after writing its results: the time limit ends it.
+timeout 1800 mono "$runner/xunit.console.exe" tests/bin/Debug/net48/NorroRel.Tests.dll -noshadow -xml tests/bin/results.xml "$@" || true
 python3 - tests/bin/results.xml <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find("assembly")

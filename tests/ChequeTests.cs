@@ -50,7 +50,7 @@ namespace NorroRel.Tests
             var p = PaymentTests.Voucher(svc, s, bank, ExpenseTests.Account(svc, 7, "Chq office"), 7, 80m);
             Assert.True(svc.Call(s, c => c.SavePayment(p, new List<TBL_PaymentDetail>(), new List<TBL_PaymentChqDetail> { PaymentTests.Cheque("33" + tag, 80m) }, 4)));
             Assert.Equal(new[] { "", "Expense", "Payments" }, svc.Call(s, c => c.GetUsed_In()).Select(u => u.Type));
-            Func<string, DataTable> inUse = usedIn => ExpenseTests.Table(svc.Call(s, c => c.GetChequeInUseReports(
+            Func<string, DataTable> inUse = usedIn => Service.Table(svc.Call(s, c => c.GetChequeInUseReports(
                 new List<string> { "0", bank.ToString(), usedIn, null, null, null, null, null, null, null })));
             Assert.Equal(new[] { "32" + tag + " Expense", "33" + tag + " Payments" },
                 inUse("").Rows.Cast<DataRow>().Select(r => r["Cheque_no"] + " " + r["Used_in"]).OrderBy(x => x));

@@ -5,7 +5,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
-using System.Transactions;
 using Xunit;
 
 namespace NorroRel.Tests
@@ -16,23 +15,12 @@ namespace NorroRel.Tests
         readonly Service svc;
         public ExpenseTests(Service svc) { this.svc = svc; }
 
-        internal static DataTable Table(byte[] bytes)
-        {
-            using (var zip = new GZipStream(new MemoryStream(bytes), CompressionMode.Decompress))
-                return (DataTable)new BinaryFormatter().Deserialize(zip);
-        }
 
-        internal static int NextId(string table, string key)
-        {
-            using (new TransactionScope(TransactionScopeOption.Suppress))
-            using (var db = new DBDataContext())
-                return db.ExecuteQuery<int>("SELECT coalesce(max(" + key + "), 0) + 1 FROM dbo." + table).Single();
-        }
 
         /// <summary>A new account of the type (1 creditor, 2 customer, 4 bank), inserted with SQL.</summary>
         internal static int Account(Service svc, int type, string name)
         {
-            int id = NextId("tbl_account", "geninfoid");
+            int id = Service.NextId("tbl_account", "geninfoid");
             svc.Sql("INSERT INTO dbo.tbl_account (geninfoid, firstname, typeid, inactive) VALUES ({0}, {1}, {2}, false)", id, name + " " + id, type);
             return id;
         }
@@ -40,7 +28,7 @@ namespace NorroRel.Tests
         /// <summary>A new job of the customer, inserted with SQL; its number is "EJ" + its id.</summary>
         internal static int Job(Service svc, int customer)
         {
-            int id = NextId("tbl_job", "jobid");
+            int id = Service.NextId("tbl_job", "jobid");
             svc.Sql("INSERT INTO dbo.tbl_job (jobid, jobnumber, jobref, jobdate, jobtypeid, geninfoid, invoiced, hasinactiveinvoice, inactive) VALUES ({0}, {1}, {2}, {3}, 1, {4}, false, false, false)",
                 id, "EJ" + id, id.ToString(), new DateTime(2024, 5, 1), customer);
             return id;
@@ -92,7 +80,7 @@ namespace NorroRel.Tests
 
             var search = Enumerable.Repeat<string>(null, 29).ToList();
             search[4] = "EJ" + job;
-            DataTable found = Table(svc.Call(s, c => c.GetExpenseDetail(search)));
+            DataTable found = Service.Table(svc.Call(s, c => c.GetExpenseDetail(search)));
             Assert.Equal("Inactive,Exp_date,Expense,Exp_type,Customer,Job_ref,Inv_ref,Exp_amount,Exp_account,Cheque_no,Cheque_date,Remarks,Add_by,Add_date,Edit_by,Edit_date",
                 string.Join(",", found.Columns.Cast<DataColumn>().Select(col => col.ColumnName)));
             Assert.Equal(new[] { "Freight Charges", "Handling Charges" }, found.Rows.Cast<DataRow>().Select(r => (string)r["Expense"]).OrderBy(x => x));

@@ -48,11 +48,6 @@ namespace NorroRel.Tests
             return inv;
         }
 
-        public static DataTable Table(byte[] bytes)
-        {
-            using (var zip = new GZipStream(new MemoryStream(bytes), CompressionMode.Decompress))
-                return (DataTable)new BinaryFormatter().Deserialize(zip);
-        }
 
         /// <summary>An invoice or proforma search filter: no dates, job ref, the rest "any".</summary>
         public static List<string> Search(int count, string jobRef, int jobLocation)
@@ -86,7 +81,7 @@ namespace NorroRel.Tests
 
             Assert.True(svc.Call(s, c => c.IsJobInvoiced(job)));
             Assert.Equal(2, svc.Call(s, c => c.GetInvReference(prefix)));
-            DataTable found = Books.Table(svc.Call(s, c => c.GetInvoiceSearchDetails(Books.Search(28, number, 27))));
+            DataTable found = Service.Table(svc.Call(s, c => c.GetInvoiceSearchDetails(Books.Search(28, number, 27))));
             Assert.Equal(1, found.Rows.Count);
             Assert.Equal(prefix + "00001", found.Rows[0]["Inv_ref"]);
             Assert.Equal(155.0, (double)found.Rows[0]["Final Amount"], 3);

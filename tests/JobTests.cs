@@ -47,11 +47,6 @@ namespace NorroRel.Tests
             return job;
         }
 
-        static DataTable Table(byte[] bytes)
-        {
-            using (var zip = new GZipStream(new MemoryStream(bytes), CompressionMode.Decompress))
-                return (DataTable)new BinaryFormatter().Deserialize(zip);
-        }
 
         static List<string> Search(string docNumber)
         {
@@ -67,7 +62,7 @@ namespace NorroRel.Tests
             int customer = NewCustomer(s);
             TBL_Job job = NewJob(s, customer, prefix, Docs(awb + "-1", "H1", awb + "-2", "H2"));
 
-            DataRow row = Assert.Single(Table(svc.Call(s, c => c.GetJobSearchDetails(Search(awb)))).Rows.Cast<DataRow>());
+            DataRow row = Assert.Single(Service.Table(svc.Call(s, c => c.GetJobSearchDetails(Search(awb)))).Rows.Cast<DataRow>());
             Assert.Equal(job.JobId, row["JobId"]);
             Assert.Equal(prefix + "1", row["Job_ref"]);
             Assert.Equal(awb + "-1, " + awb + "-2", row["Number"]);

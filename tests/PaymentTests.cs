@@ -61,7 +61,7 @@ namespace NorroRel.Tests
 
             var search = Enumerable.Repeat<string>(null, 20).ToList();
             search[4] = p.PVRef;
-            DataTable found = ExpenseTests.Table(svc.Call(s, c => c.GetPaymentSearch(search)));
+            DataTable found = Service.Table(svc.Call(s, c => c.GetPaymentSearch(search)));
             Assert.Equal(21, found.Columns.Count);
             Assert.Equal(new[] { "Customs Clearance", "Freight Charges" }, found.Rows.Cast<DataRow>().Select(r => (string)r["Job_expense"]).OrderBy(x => x));
             Assert.All(found.Rows.Cast<DataRow>(), r => Assert.Equal(chq, r["Cheque_no"]));
@@ -101,7 +101,7 @@ namespace NorroRel.Tests
             string s = svc.SignIn();
             int cust = ExpenseTests.Account(svc, 2, "Pay debtor"), cash = ExpenseTests.Account(svc, 5, "Pay cash");
             int bank = ExpenseTests.Account(svc, 4, "Pay bank"), office = ExpenseTests.Account(svc, 7, "Pay office");
-            int job = ExpenseTests.Job(svc, cust), rv = ExpenseTests.NextId("tbl_receipt", "rvid");
+            int job = ExpenseTests.Job(svc, cust), rv = Service.NextId("tbl_receipt", "rvid");
             // The customer paid 50 in on a job that has no invoice: 50 is owed back to it.
             svc.Sql("INSERT INTO dbo.tbl_receipt (rvid, rvref, rvdate, geninfoid_rvinvoiceto, amount, iscancelled) VALUES ({0}, {1}, {2}, {3}, 50, false)", rv, "RV" + rv, new DateTime(2024, 6, 1), cust);
             svc.Sql("INSERT INTO dbo.tbl_receiptdetail (rvid, jobid, amount, iscancelled) VALUES ({0}, {1}, 50, false)", rv, job);

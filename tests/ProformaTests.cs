@@ -46,7 +46,7 @@ namespace NorroRel.Tests
             Save(s, New(s, job, prefix), null, Line(1, 10, 100), Line(3, 4, 40));
 
             Assert.True(svc.Call(s, c => c.GetProformaInvoiceDataWhileAdd(job)).ProformaInvoiced);
-            DataTable found = Books.Table(svc.Call(s, c => c.GetProformaInvoiceSearchDetails(Books.Search(27, number, 25))));
+            DataTable found = Service.Table(svc.Call(s, c => c.GetProformaInvoiceSearchDetails(Books.Search(27, number, 25))));
             Assert.Equal(1, found.Rows.Count);
             Assert.Equal(prefix + "00001", found.Rows[0]["Inv_ref"]);
             Assert.Equal(140.0, (double)found.Rows[0]["Final Amount"], 3);
@@ -111,7 +111,7 @@ namespace NorroRel.Tests
             Assert.False(svc.Call(s, c => c.CheckInvoiceCreated(-1)));
             var created = Books.Search(27, null, 25);
             created[26] = "1";
-            DataTable found = Books.Table(svc.Call(s, c => c.GetProformaInvoiceSearchDetails(created)));
+            DataTable found = Service.Table(svc.Call(s, c => c.GetProformaInvoiceSearchDetails(created)));
             Assert.Contains(found.Rows.Cast<DataRow>(), r => (int)r["InvId"] == b);
             Assert.DoesNotContain(found.Rows.Cast<DataRow>(), r => (int)r["InvId"] == a);
         }

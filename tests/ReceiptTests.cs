@@ -59,7 +59,7 @@ namespace NorroRel.Tests
             var filter = Enumerable.Repeat("0", 23).ToList();
             for (int i = 0; i < 15; i++) filter[i] = null;
             filter[0] = r.RVRef;
-            DataTable found = Books.Table(svc.Call(s, c => c.GetReceiptSearchDetails(filter)));
+            DataTable found = Service.Table(svc.Call(s, c => c.GetReceiptSearchDetails(filter)));
             Assert.Equal(2, found.Rows.Count);
             Assert.All(found.Rows.Cast<DataRow>(), x => Assert.Equal(r.RVRef, x["RV_ref"]));
             Assert.Equal(155m, (decimal)found.Rows[0]["Total_amount"]);

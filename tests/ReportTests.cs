@@ -5,7 +5,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
-using System.Transactions;
 using Xunit;
 
 namespace NorroRel.Tests
@@ -16,18 +15,7 @@ namespace NorroRel.Tests
         readonly Service svc;
         public ReportTests(Service svc) { this.svc = svc; }
 
-        static DataTable Table(byte[] bytes)
-        {
-            using (var zip = new GZipStream(new MemoryStream(bytes), CompressionMode.Decompress))
-                return (DataTable)new BinaryFormatter().Deserialize(zip);
-        }
 
-        int NextId(string table, string key)
-        {
-            using (new TransactionScope(TransactionScopeOption.Suppress))
-            using (var db = new DBDataContext())
-                return db.ExecuteQuery<int>("SELECT coalesce(max(" + key + "), 0) + 1 FROM dbo." + table).Single();
-        }
 
         static List<string> L(params object[] items) { return items.Select(i => Convert.ToString(i)).ToList(); }
 
@@ -39,8 +27,8 @@ namespace NorroRel.Tests
         /// </summary>
         int[] Books(string tag)
         {
-            int cust = NextId("tbl_account", "geninfoid"), acc = cust + 1, bank = NextId("tbl_bank", "bankid");
-            int job = NextId("tbl_job", "jobid"), rv = NextId("tbl_receipt", "rvid"), pv = NextId("tbl_payment", "pvid");
+            int cust = Service.NextId("tbl_account", "geninfoid"), acc = cust + 1, bank = Service.NextId("tbl_bank", "bankid");
+            int job = Service.NextId("tbl_job", "jobid"), rv = Service.NextId("tbl_receipt", "rvid"), pv = Service.NextId("tbl_payment", "pvid");
             var d = new Func<int, int, DateTime>((m, day) => new DateTime(2001, m, day));
             svc.Sql("INSERT INTO dbo.tbl_account (geninfoid, firstname, address, typeid, followupby) VALUES ({0}, {1}, 'Manama', 2, 'Sam')", cust, "Cust " + tag);
             svc.Sql("INSERT INTO dbo.tbl_accountcontactnmbr (geninfoid, contactnmbr, conatcttype) VALUES ({0}, '1711', 'P'), ({0}, '3900', 'M')", cust);
@@ -72,33 +60,33 @@ namespace NorroRel.Tests
             int[] ids = Books(tag);
             int cust = ids[0], acc = ids[1];
 
-            DataRow e = Table(svc.Call(s, c => c.GenerateExpenseReport(L("", 1, "2001-02-01", "2001-02-28", 0, 0, 0, 0, 0, cust)))).Rows.Cast<DataRow>().Single();
+            DataRow e = Service.Table(svc.Call(s, c => c.GenerateExpenseReport(L("", 1, "2001-02-01", "2001-02-28", 0, 0, 0, 0, 0, cust)))).Rows.Cast<DataRow>().Single();
             Assert.Equal(300m, e["Amount"]);
             Assert.Equal("E" + tag, e["Cheque_no"]);
 
-            DataRow m = Table(svc.Call(s, c => c.GenerateMarkupReport(L("2001-01-01", "2001-01-31", cust)))).Rows.Cast<DataRow>().Single();
+            DataRow m = Service.Table(svc.Call(s, c => c.GenerateMarkupReport(L("2001-01-01", "2001-01-31", cust)))).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "J" + tag + "0", 100m, 1000m }, new[] { m["Job_ref"], m["Markup"], m["Inv_amount"] });
 
             // Bank: earlier credit 1000 (opening), earlier debit 300 (expense); then +400, -150.
-            var bank = Table(svc.Call(s, c => c.GenerateBankStmtReport(L("2001-03-01", "2001-12-31", 0, acc)))).Rows.Cast<DataRow>().ToList();
+            var bank = Service.Table(svc.Call(s, c => c.GenerateBankStmtReport(L("2001-03-01", "2001-12-31", 0, acc)))).Rows.Cast<DataRow>().ToList();
             Assert.Equal(new object[] { 400m, 0m, 1100m, 0m, 150m, 950m },
                 bank.SelectMany(r => new[] { r["Credit"], r["Debit"], r["Balance"] }).ToArray());
             Assert.Equal(tag, bank[1]["ChequeNo"]);
             Assert.All(bank, r => Assert.Equal(new object[] { 300m, 1000m }, new[] { r["PreDebit"], r["PreCredit"] }));
 
-            DataRow full = Table(svc.Call(s, c => c.GenerateOutStandingSReport(L(cust, 2, "2001-12-31"), false))).Rows.Cast<DataRow>().Single();
+            DataRow full = Service.Table(svc.Call(s, c => c.GenerateOutStandingSReport(L(cust, 2, "2001-12-31"), false))).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "Cust " + tag, 1500m, 400m, 1100m }, new[] { full["Customer"], full["Inv_amount"], full["Received"], full["Balance"] });
             // The summarized form leaves out just the six columns that GenerateOutStandingSReport names.
-            DataTable sum = Table(svc.Call(s, c => c.GenerateOutStandingSReport(L(cust, 2, "2001-12-31"), true)));
+            DataTable sum = Service.Table(svc.Call(s, c => c.GenerateOutStandingSReport(L(cust, 2, "2001-12-31"), true)));
             Assert.Equal(new[] { "GenInfoId", "Customer", "Inv_amount", "Received" }, sum.Columns.Cast<DataColumn>().Select(col => col.ColumnName));
             Assert.Equal(new object[] { cust, "Cust " + tag, 1500m, 400m }, sum.Rows.Cast<DataRow>().Single().ItemArray);
 
-            var det = Table(svc.Call(s, c => c.GenerateOutStandingDReport(L(cust, 2, "2001-01-01", "2001-12-31", 0, 0, 0)))).Rows.Cast<DataRow>().ToList();
+            var det = Service.Table(svc.Call(s, c => c.GenerateOutStandingDReport(L(cust, 2, "2001-01-01", "2001-12-31", 0, 0, 0)))).Rows.Cast<DataRow>().ToList();
             Assert.Equal(new object[] { 600m, 0m, 600m, 500m, 600m, 1100m },
                 det.SelectMany(r => new[] { r["Balance"], r["BBF"], r["RunningTotal"] }).ToArray());
 
             // Statement from Feb: brought forward the Jan invoice (1000); then +500, -400.
-            var soa = Table(svc.Call(s, c => c.GenerateSOAReport(L(cust, 2, "2001-02-01", "2001-12-31", 0)))).Rows.Cast<DataRow>().ToList();
+            var soa = Service.Table(svc.Call(s, c => c.GenerateSOAReport(L(cust, 2, "2001-02-01", "2001-12-31", 0)))).Rows.Cast<DataRow>().ToList();
             Assert.Equal(new object[] { "Invoice", 500m, 0m, 1500m, "Receipt", 0m, 400m, 1100m },
                 soa.SelectMany(r => new[] { r["Doc_type"], r["Debit"], r["Credit"], r["Balance"] }).ToArray());
             Assert.All(soa, r => Assert.Equal(1000m, r["PreDebit"]));
@@ -114,24 +102,24 @@ namespace NorroRel.Tests
             string tag = Tag(), s = svc.SignIn();
             int[] ids = Books(tag);
             int cust = ids[0], acc = ids[1];
-            Func<List<string>, int> expenses = p => Table(svc.Call(s, c => c.GenerateExpenseReport(p))).Rows.Count;
+            Func<List<string>, int> expenses = p => Service.Table(svc.Call(s, c => c.GenerateExpenseReport(p))).Rows.Count;
             // The expense dates apply only when IsDateChecked is 1.
             Assert.Equal(0, expenses(L("", 1, "2001-03-01", "2001-03-31", 0, 0, 0, 0, 0, cust)));
             Assert.Equal(1, expenses(L("", 0, "2001-03-01", "2001-03-31", 0, 0, 0, 0, 0, cust)));
 
-            Assert.Equal("J" + tag + "1", Table(svc.Call(s, c => c.GenerateMarkupReport(L("2001-02-01", "2001-02-28", cust)))).Rows.Cast<DataRow>().Single()["Job_ref"]);
+            Assert.Equal("J" + tag + "1", Service.Table(svc.Call(s, c => c.GenerateMarkupReport(L("2001-02-01", "2001-02-28", cust)))).Rows.Cast<DataRow>().Single()["Job_ref"]);
             // As on Jan 31 only the first invoice is due; before it nothing is.
-            Assert.Equal(1000m, Table(svc.Call(s, c => c.GenerateOutStandingSReport(L(cust, 2, "2001-01-31"), false))).Rows[0]["Balance"]);
-            Assert.Equal(0, Table(svc.Call(s, c => c.GenerateOutStandingSReport(L(cust, 2, "2000-12-31"), false))).Rows.Count);
+            Assert.Equal(1000m, Service.Table(svc.Call(s, c => c.GenerateOutStandingSReport(L(cust, 2, "2001-01-31"), false))).Rows[0]["Balance"]);
+            Assert.Equal(0, Service.Table(svc.Call(s, c => c.GenerateOutStandingSReport(L(cust, 2, "2000-12-31"), false))).Rows.Count);
             // IsARange 1 takes invoices from PeriodFrom; 0 takes every invoice up to PeriodTo.
-            Func<int, int> detailed = range => Table(svc.Call(s, c => c.GenerateOutStandingDReport(L(cust, 2, "2001-02-01", "2001-12-31", 0, 0, range)))).Rows.Count;
+            Func<int, int> detailed = range => Service.Table(svc.Call(s, c => c.GenerateOutStandingDReport(L(cust, 2, "2001-02-01", "2001-12-31", 0, 0, range)))).Rows.Count;
             Assert.Equal(1, detailed(1));
             Assert.Equal(2, detailed(0));
 
-            DataTable soa = Table(svc.Call(s, c => c.GenerateSOAReport(L(cust, 2, "1999-01-01", "1999-12-31", 0))));
+            DataTable soa = Service.Table(svc.Call(s, c => c.GenerateSOAReport(L(cust, 2, "1999-01-01", "1999-12-31", 0))));
             Assert.Equal(0, soa.Rows.Count);
             Assert.Contains("Balance", soa.Columns.Cast<DataColumn>().Select(col => col.ColumnName));
-            Assert.Equal(0, Table(svc.Call(s, c => c.GenerateBankStmtReport(L("1999-01-01", "1999-12-31", 0, acc)))).Rows.Count);
+            Assert.Equal(0, Service.Table(svc.Call(s, c => c.GenerateBankStmtReport(L("1999-01-01", "1999-12-31", 0, acc)))).Rows.Count);
         }
     }
 }

@@ -1,7 +1,11 @@
 using System;
+using System.Data;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using System.Transactions;
 using Xunit;
 
 namespace NorroRel.Tests
@@ -12,11 +16,16 @@ namespace NorroRel.Tests
     /// </summary>
     public class Service : IDisposable
     {
-        readonly ServiceHost host = Host.Program.Open();
+        ServiceHost host;
         readonly BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
 
         public Service()
         {
+            // Opening the host leaves an ambient transaction on the opening thread under Mono, which
+            // the tests' own SQL would then enlist in: the host opens on a thread of its own.
+            var open = new System.Threading.Thread(() => host = Host.Program.Open());
+            open.Start();
+            open.Join();
             binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
             binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
         }
@@ -54,21 +63,30 @@ namespace NorroRel.Tests
             Call<object>(session, c => { call(c); return null; });
         }
 
-        /// <summary>
-        /// Runs SQL on the service's database, as the service's own DataContext sends it. The
-        /// test runner's thread carries an ambient transaction under Mono, which is suppressed so
-        /// that the change is committed.
-        /// </summary>
+        /// <summary>Runs SQL on the service's database, as the service's own DataContext sends it.</summary>
         public void Sql(string sql, params object[] args)
         {
-            using (new TransactionScope(TransactionScopeOption.Suppress))
             using (var db = new DBDataContext())
                 db.ExecuteCommand(sql, args);
         }
 
+        /// <summary>A byte[] result read back: a gzipped BinaryFormatter DataTable.</summary>
+        public static DataTable Table(byte[] bytes)
+        {
+            using (var zip = new GZipStream(new MemoryStream(bytes), CompressionMode.Decompress))
+                return (DataTable)new BinaryFormatter().Deserialize(zip);
+        }
+
+        /// <summary>The next free id of a table's key column.</summary>
+        public static int NextId(string table, string key)
+        {
+            using (var db = new DBDataContext())
+                return db.ExecuteQuery<int>("SELECT coalesce(max(" + key + "), 0) + 1 FROM dbo." + table).Single();
+        }
+
         public void Dispose()
         {
-            host.Abort();
+            host.Close();
         }
     }
 
