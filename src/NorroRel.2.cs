@@ -148,6 +148,7 @@ namespace NorroRel
                     _acc.EditBy = acc.EditBy;
                     _acc.EditDt = acc.EditDt;
                     _acc.CRExpiryDt = acc.CRExpiryDt;
+                    _acc.ExpiryDt = acc.ExpiryDt;
                     _acc.CPRNo = acc.CPRNo;
                     _acc.VATNo = acc.VATNo;
                     db.SubmitChanges();

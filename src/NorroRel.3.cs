@@ -80,8 +80,8 @@ namespace NorroRel
                                 Action = "Edit",
                                 ActionDate = System.DateTime.Now,
                                 FieldName = "Rec From",
-                                ChangeFrom = string.IsNullOrEmpty(accountOld.FirstName) ? "NA" : accountOld.FirstName,
-                                ChangeTo = string.IsNullOrEmpty(accountNew.FirstName) ? "NA" : accountNew.FirstName,
+                                ChangeFrom = string.IsNullOrEmpty(accountOld?.FirstName) ? "NA" : accountOld.FirstName,
+                                ChangeTo = string.IsNullOrEmpty(accountNew?.FirstName) ? "NA" : accountNew.FirstName,
                                 ChangeBy = r.EditBy
                             });
 
@@ -102,8 +102,8 @@ namespace NorroRel
                                 Action = "Edit",
                                 ActionDate = System.DateTime.Now,
                                 FieldName = "Rec In",
-                                ChangeFrom = string.IsNullOrEmpty(accountOld.FirstName) ? "NA" : accountOld.FirstName,
-                                ChangeTo = string.IsNullOrEmpty(accountNew.FirstName) ? "NA" : accountNew.FirstName,
+                                ChangeFrom = string.IsNullOrEmpty(accountOld?.FirstName) ? "NA" : accountOld.FirstName,
+                                ChangeTo = string.IsNullOrEmpty(accountNew?.FirstName) ? "NA" : accountNew.FirstName,
                                 ChangeBy = r.EditBy
                             });
                         }

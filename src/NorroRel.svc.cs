@@ -291,7 +291,7 @@ namespace NorroRel
                         SubKey2 = "-",
                         Action = "Edit",
                         ActionDate = DateTime.Now,
-                        FieldName = "CR Expiry Date",
+                        FieldName = "Expiry Date",
                         ChangeFrom = oldAccount.ExpiryDt.ToString(),
                         ChangeTo = newAccount.ExpiryDt.ToString(),
                         ChangeBy = newAccount.EditBy

@@ -51,16 +51,18 @@ namespace NorroRel.Tests
             TBL_Account acc = svc.Call(s, c => c.SelectAccount(id));
             acc.Email = "a@b.bh";
             acc.CRExpiryDt = new DateTime(2030, 1, 31);
+            acc.ExpiryDt = new DateTime(2031, 6, 30);
             acc.EditBy = "admin";
             acc.EditDt = DateTime.Now;
             var contacts = new List<AccountContact> { Contact('P', "Office", "17000001"), Contact('M', "Owner", "39000002") };
             Assert.True(svc.Call(s, c => c.SaveAccountAuditTrial(acc, contacts)));
             Assert.True(svc.Call(s, c => c.SaveAccount(acc, contacts)));
 
-            Assert.Equal("a@b.bh", svc.Call(s, c => c.SelectAccount(id)).Email);
+            TBL_Account saved = svc.Call(s, c => c.SelectAccount(id));
+            Assert.Equal(new object[] { "a@b.bh", new DateTime(2030, 1, 31), new DateTime(2031, 6, 30) }, new object[] { saved.Email, saved.CRExpiryDt, saved.ExpiryDt });
             Assert.Equal(new[] { "17000001", "39000002" }, svc.Call(s, c => c.GetAccNumbr(id)).OrderBy(n => n.Row_Id).Select(n => n.ContactNmbr));
             var audit = svc.Call(s, c => c.GetAccountAuditTrail(id.ToString()));
-            Assert.Equal(new[] { "CR Expiry Date", "Email", "Mobile Number 1" }, audit.Select(a => a.FieldName).OrderBy(f => f));
+            Assert.Equal(new[] { "CR Expiry Date", "Email", "Expiry Date", "Mobile Number 1" }, audit.Select(a => a.FieldName).OrderBy(f => f));
             Assert.All(audit, a => Assert.Equal("admin", a.ChangeBy));
             Assert.Equal("39000002", audit.Single(a => a.FieldName == "Mobile Number 1").ChangeTo);
             Assert.Equal(new[] { null, "a@b.bh" }, svc.Call(s, c => c.GetAccountHistoryAuditTaril(id)).OrderBy(h => h.RecordId).Select(h => h.Email));

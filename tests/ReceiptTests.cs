@@ -93,9 +93,16 @@ namespace NorroRel.Tests
             Assert.Equal(70m, Assert.Single(svc.Call(s, c => c.GetPendingJobs(cust))).Balance);
             Assert.Equal(new[] { open, billed }, svc.Call(s, c => c.GetPendingJobsNInvoices(cust)).Select(p => p.JobId).OrderBy(x => x).ToArray());
 
+            // A receipt saved with no lines and no one to receive from; the edit that names the
+            // customer is audited from "NA".
             TBL_Receipt empty = New(s, cust, bank, 0);
+            empty.GenInfoId_RvInvoiceTo = null;
             Save(s, empty);
             Assert.Empty(svc.Call(s, c => c.GetReceiptDetail(empty.RvId)));
+            TBL_Receipt named = svc.Call(s, c => c.SelectReceipt(empty.RvId));
+            named.GenInfoId_RvInvoiceTo = cust; named.EditBy = "admin";
+            Save(s, named);
+            Assert.Contains(svc.Call(s, c => c.GetReceiptAuditTrail(empty.RVRef)), x => x.FieldName == "Rec From" && x.ChangeFrom == "NA");
             Assert.Equal(2, svc.Call(s, c => c.GetPendingJobsNInvoices(cust)).Count);
 
             TBL_Receipt r = New(s, cust, bank, 70);
