@@ -644,7 +644,7 @@ BEGIN
 		e.remarks::varchar, e.ischqcancelled, e.inactive,
 		(coalesce(e.isexpensepaid, false) OR EXISTS (SELECT 1 FROM dbo.tbl_paymentdetail pd
 			JOIN dbo.tbl_payment p ON p.pvid = pd.pvid
-			WHERE pd.jobid = e.jobid AND pd.jobinctypeid = e.jobinctypeid
+			WHERE pd.jobid = e.jobid AND pd.jobinctypeid = e.jobinctypeid AND p.geninfoid_paytoaccount = e.geninfoid_accountname
 			  AND NOT coalesce(pd.iscancelled, false) AND NOT coalesce(p.iscancelled, false))),
 		e.addby::varchar, e.adddt::timestamp, e.editby::varchar, e.editdt::timestamp
 	FROM dbo.tbl_jobexpense e
@@ -1444,7 +1444,8 @@ END $$;
 -- (IsCancelled): 0 all, 1 only set, 2 only not set.
 --
 -- Paid state of an expense is derived from the payment lines: a TBL_PaymentDetail row with the
--- same JobId and JobIncTypeID, not cancelled, on a payment that is not cancelled. sp_SavePaymentDetail
+-- same JobId and JobIncTypeID, not cancelled, on a payment to the expense's account
+-- (GenInfoId_PayToAccount) that is not cancelled. sp_SavePaymentDetail
 -- and sp_DeletePaymentDetail also keep TBL_JobExpense.IsExpensePaid equal to that.
 
 -- helpers ------------------------------------------------------------------------------------
@@ -1455,13 +1456,14 @@ LANGUAGE sql IMMUTABLE AS $$ SELECT d IS NOT NULL AND d >= date '1900-01-01' $$;
 CREATE OR REPLACE FUNCTION dbo.pay_has_text(t varchar) RETURNS boolean
 LANGUAGE sql IMMUTABLE AS $$ SELECT t IS NOT NULL AND btrim(t) <> '' $$;
 
--- Amount paid so far on the expenses of one job and income account.
-CREATE OR REPLACE FUNCTION dbo.pay_paid_amount(p_jobid integer, p_jobinctypeid integer) RETURNS numeric
+-- Amount paid so far to one account on its expenses of one job and income account.
+DROP FUNCTION IF EXISTS dbo.pay_paid_amount(integer, integer);
+CREATE OR REPLACE FUNCTION dbo.pay_paid_amount(p_geninfoid integer, p_jobid integer, p_jobinctypeid integer) RETURNS numeric
 LANGUAGE sql STABLE AS $$
 	SELECT coalesce(sum(pd.amount), 0)::numeric
 	FROM dbo.tbl_paymentdetail pd
 	JOIN dbo.tbl_payment p ON p.pvid = pd.pvid
-	WHERE pd.jobid = p_jobid AND pd.jobinctypeid = p_jobinctypeid
+	WHERE pd.jobid = p_jobid AND pd.jobinctypeid = p_jobinctypeid AND p.geninfoid_paytoaccount = p_geninfoid
 	  AND coalesce(pd.iscancelled, false) = false AND coalesce(p.iscancelled, false) = false
 $$;
 
@@ -1472,7 +1474,7 @@ CREATE OR REPLACE FUNCTION dbo.pay_creditor_lines(p_geninfoid integer)
 RETURNS TABLE(geninfoid integer, jobid integer, jobinctypeid smallint, expamount numeric, outstanding numeric)
 LANGUAGE sql STABLE AS $$
 	SELECT x.geninfoid, x.jobid, x.jobinctypeid, x.expamount,
-	       x.expamount - dbo.pay_paid_amount(x.jobid, x.jobinctypeid)
+	       x.expamount - dbo.pay_paid_amount(x.geninfoid, x.jobid, x.jobinctypeid)
 	FROM (SELECT e.geninfoid_accountname AS geninfoid, e.jobid, e.jobinctypeid::smallint AS jobinctypeid,
 	             coalesce(sum(e.expamount), 0)::numeric AS expamount
 	      FROM dbo.tbl_jobexpense e
@@ -1481,7 +1483,7 @@ LANGUAGE sql STABLE AS $$
 	        AND coalesce(a.typeid, 0) NOT IN (4, 5) AND a.geninfoid <> 0
 	        AND (p_geninfoid IS NULL OR e.geninfoid_accountname = p_geninfoid)
 	      GROUP BY e.geninfoid_accountname, e.jobid, e.jobinctypeid) x
-	WHERE x.expamount - dbo.pay_paid_amount(x.jobid, x.jobinctypeid) > 0
+	WHERE x.expamount - dbo.pay_paid_amount(x.geninfoid, x.jobid, x.jobinctypeid) > 0
 $$;
 
 -- Invoiced total of a job's invoice (InvId = JobId), including VAT.
@@ -1514,15 +1516,17 @@ LANGUAGE sql STABLE AS $$
 	WHERE x.received - x.invamount - x.paidback > 0
 $$;
 
--- Sets TBL_JobExpense.IsExpensePaid of one job and income account from the payment lines
--- (only where it changes, so the expense history trigger records real changes only).
+-- Sets TBL_JobExpense.IsExpensePaid of one job and income account from the payment lines to each
+-- expense's account (only where it changes, so the expense history trigger records real changes only).
 CREATE OR REPLACE FUNCTION dbo.pay_mark_expense(p_jobid integer, p_jobinctypeid integer) RETURNS void
 LANGUAGE sql AS $$
 	UPDATE dbo.tbl_jobexpense e SET isexpensepaid = x.paid
-	FROM (SELECT EXISTS (SELECT 1 FROM dbo.tbl_paymentdetail pd JOIN dbo.tbl_payment p ON p.pvid = pd.pvid
+	FROM (SELECT e2.jobexpenseid, EXISTS (SELECT 1 FROM dbo.tbl_paymentdetail pd JOIN dbo.tbl_payment p ON p.pvid = pd.pvid
 	                     WHERE pd.jobid = p_jobid AND pd.jobinctypeid = p_jobinctypeid
-	                       AND coalesce(pd.iscancelled, false) = false AND coalesce(p.iscancelled, false) = false) AS paid) x
-	WHERE e.jobid = p_jobid AND e.jobinctypeid = p_jobinctypeid AND e.isexpensepaid IS DISTINCT FROM x.paid
+	                       AND p.geninfoid_paytoaccount = e2.geninfoid_accountname
+	                       AND coalesce(pd.iscancelled, false) = false AND coalesce(p.iscancelled, false) = false) AS paid
+	      FROM dbo.tbl_jobexpense e2 WHERE e2.jobid = p_jobid AND e2.jobinctypeid = p_jobinctypeid) x
+	WHERE e.jobexpenseid = x.jobexpenseid AND e.isexpensepaid IS DISTINCT FROM x.paid
 $$;
 
 -- J11 payments -------------------------------------------------------------------------------
@@ -1979,15 +1983,20 @@ END $$;
 
 -- J14 reports --------------------------------------------------------------------------------
 
--- Movements of bank accounts (accounts with a BankId, or of type 4): receipts into the account
--- (credit), payment cheques drawn on it and payments without cheques (debit), expenses booked to
--- it (debit). Cancelled documents and cheques are left out.
+-- Movements of bank accounts (accounts with a BankId, or of type 4): the opening balance (credit,
+-- on its date, or 1900-01-01 when it has none), receipts into the account (credit), payment
+-- cheques drawn on it and payments without cheques (debit), expenses booked to it (debit).
+-- Cancelled documents and cheques are left out.
 DROP FUNCTION IF EXISTS dbo.rpt_bank_movements();
 CREATE OR REPLACE FUNCTION dbo.rpt_bank_movements()
 RETURNS TABLE(geninfoid integer, bankid integer, mdate timestamp, chequeno varchar, details varchar,
 	debit numeric, credit numeric, kind integer)
 LANGUAGE sql STABLE AS $$
 	SELECT m.* FROM (
+		SELECT oa.geninfoid, 0, coalesce(oa.openingbaldt, timestamp '1900-01-01')::timestamp, NULL::varchar,
+		       'Opening Balance'::varchar, 0::numeric, oa.openingbalamount::numeric, 0
+		FROM dbo.tbl_account oa WHERE coalesce(oa.openingbalamount, 0) <> 0
+		UNION ALL
 		SELECT r.geninfoid_rvaccount, 0, r.rvdate::timestamp, r.chequeno::varchar, ('Receipt ' || coalesce(r.rvref, ''))::varchar,
 		       0::numeric, coalesce(r.amount, 0)::numeric, 1
 		FROM dbo.tbl_receipt r WHERE coalesce(r.iscancelled, false) = false
@@ -2036,8 +2045,7 @@ BEGIN
 	ORDER BY coalesce(a.bankid, 0), m.geninfoid, m.mdate, m.kind, m.chequeno;
 END $$;
 
--- Totals before @StartDate per account, with the opening balance (as a credit, when its date is
--- before @StartDate or not set).
+-- Totals before @StartDate per account, the opening balance among them when it is dated before.
 DROP FUNCTION IF EXISTS dbo.sp_getallpreviousbankstatements(date, integer, integer);
 DROP TYPE IF EXISTS dbo.sp_getallpreviousbankstatements_result;
 CREATE TYPE dbo.sp_getallpreviousbankstatements_result AS (predebit numeric, precredit numeric, bankid integer, geninfoid integer);
@@ -2048,12 +2056,7 @@ BEGIN
 	RETURN QUERY
 	SELECT coalesce(sum(x.debit), 0)::numeric, coalesce(sum(x.credit), 0)::numeric, coalesce(a.bankid, 0), a.geninfoid
 	FROM (SELECT m.geninfoid, m.debit, m.credit FROM dbo.rpt_bank_movements() m
-	      WHERE m.mdate::date < sp_getallpreviousbankstatements.startdate
-	      UNION ALL
-	      SELECT oa.geninfoid, 0::numeric, oa.openingbalamount::numeric FROM dbo.tbl_account oa
-	      WHERE coalesce(oa.openingbalamount, 0) <> 0
-	        AND (oa.openingbaldt IS NULL OR oa.openingbaldt::date < sp_getallpreviousbankstatements.startdate)
-	        AND (coalesce(oa.bankid, 0) <> 0 OR oa.typeid = 4)) x
+	      WHERE m.mdate::date < sp_getallpreviousbankstatements.startdate) x
 	JOIN dbo.tbl_account a ON a.geninfoid = x.geninfoid
 	WHERE (coalesce(sp_getallpreviousbankstatements.bankid, 0) = 0 OR a.bankid = sp_getallpreviousbankstatements.bankid)
 	  AND (coalesce(sp_getallpreviousbankstatements.accid, 0) = 0 OR a.geninfoid = sp_getallpreviousbankstatements.accid)
@@ -2208,7 +2211,8 @@ BEGIN
 	ORDER BY x.geninfoid, x.invdate, x.invid;
 END $$;
 
--- Customer ledger in From..To: invoices (debit) and receipts (credit), chronological per customer.
+-- Customer ledger in From..To: the opening balance (debit, on its date, or 1900-01-01 when it has
+-- none), invoices (debit) and receipts (credit), chronological per customer.
 DROP FUNCTION IF EXISTS dbo.sp_getallstatementofaccounts(integer, integer, date, date, integer);
 DROP TYPE IF EXISTS dbo.sp_getallstatementofaccounts_result;
 CREATE TYPE dbo.sp_getallstatementofaccounts_result AS (customerid integer, customer varchar, "doc date" timestamp,
@@ -2228,7 +2232,11 @@ BEGIN
 	      UNION ALL
 	      SELECT l.geninfoid, l.rvdate, 'Receipt'::varchar, l.rvref, NULL::varchar, 0::numeric, sum(l.settled)::numeric, 2, l.rvid
 	      FROM dbo.rpt_receipt_lines(1) l
-	      GROUP BY l.geninfoid, l.rvdate, l.rvref, l.rvid) d
+	      GROUP BY l.geninfoid, l.rvdate, l.rvref, l.rvid
+	      UNION ALL
+	      SELECT oa.geninfoid, coalesce(oa.openingbaldt, timestamp '1900-01-01')::timestamp, 'Opening'::varchar,
+	             NULL::varchar, NULL::varchar, oa.openingbalamount::numeric, 0::numeric, 0, 0
+	      FROM dbo.tbl_account oa WHERE coalesce(oa.openingbalamount, 0) <> 0) d
 	JOIN dbo.tbl_account a ON a.geninfoid = d.gid
 	WHERE (coalesce(sp_getallstatementofaccounts.accid, 0) = 0 OR d.gid = sp_getallstatementofaccounts.accid)
 	  AND (coalesce(sp_getallstatementofaccounts.custtype, 0) = 0 OR a.typeid = sp_getallstatementofaccounts.custtype)

@@ -99,6 +99,10 @@ namespace NorroRel
 		
 		private string _EditBy;
 		
+		private System.Nullable<System.DateTime> _AddDt;
+		
+		private string _AddBy;
+		
 		public TBL_Job()
 		{
 		}
@@ -837,6 +841,42 @@ namespace NorroRel
 					this.SendPropertyChanging();
 					this._EditBy = value;
 					this.SendPropertyChanged("EditBy");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AddDt", DbType="SmallDateTime")]
+		public System.Nullable<System.DateTime> AddDt
+		{
+			get
+			{
+				return this._AddDt;
+			}
+			set
+			{
+				if ((this._AddDt != value))
+				{
+					this.SendPropertyChanging();
+					this._AddDt = value;
+					this.SendPropertyChanged("AddDt");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AddBy", DbType="VarChar(50)")]
+		public string AddBy
+		{
+			get
+			{
+				return this._AddBy;
+			}
+			set
+			{
+				if ((this._AddBy != value))
+				{
+					this.SendPropertyChanging();
+					this._AddBy = value;
+					this.SendPropertyChanged("AddBy");
 				}
 			}
 		}

@@ -41,7 +41,8 @@ namespace NorroRel.Tests
             {
                 JobId = svc.Call(s, c => c.GetJobId()), JobNumber = prefix + jobRef, JobRef = jobRef.ToString(),
                 JobDate = DateTime.Today, JobTypeID = 1, GenInfoId = customer, InvoiceTo = customer, JobPKG = "3 PKG",
-                Invoiced = false, HasInactiveInvoice = false, InActive = false, EditBy = "admin"
+                Invoiced = false, HasInactiveInvoice = false, InActive = false, EditBy = "admin",
+                AddBy = "admin", AddDt = DateTime.Today.AddHours(9)
             };
             Assert.True(svc.Call(s, c => c.SaveJob(job, false, docs)));
             return job;
@@ -66,7 +67,9 @@ namespace NorroRel.Tests
             Assert.Equal(job.JobId, row["JobId"]);
             Assert.Equal(prefix + "1", row["Job_ref"]);
             Assert.Equal(awb + "-1, " + awb + "-2", row["Number"]);
+            Assert.Equal(new object[] { "admin", job.AddDt }, new[] { row["Add_by"], row["Add_date"] });
             var byId = svc.Call(s, c => c.GetJobById(job.JobId));
+            Assert.Equal(new object[] { "admin", job.AddDt }, new object[] { byId.AddBy, byId.AddDt });
             Assert.Equal(svc.Call(s, c => c.SelectAccount(customer)).FirstName, byId.Customer);
             Assert.Equal("Air", byId.JobTypeDesc);
             Assert.Equal(new[] { "H1", "H2" }, svc.Call(s, c => c.GetJobDocDetail(job.JobId)).Select(d => d.HAWB).OrderBy(h => h));
@@ -85,7 +88,8 @@ namespace NorroRel.Tests
             Assert.True(svc.Call(s, c => c.SaveJobAuditTrail(edit, false, details)));
             Assert.True(svc.Call(s, c => c.SaveJob(edit, false, Docs(awb + "-1", "H1b"))));
 
-            Assert.Equal("5 PKG", svc.Call(s, c => c.SelectJob(job.JobId)).JobPKG);
+            TBL_Job saved = svc.Call(s, c => c.SelectJob(job.JobId));
+            Assert.Equal(new object[] { "5 PKG", "admin", job.AddDt }, new object[] { saved.JobPKG, saved.AddBy, saved.AddDt });
             Assert.Equal(new[] { awb + "-1" }, svc.Call(s, c => c.GetJobDocs(job.JobId)));
             var audit = svc.Call(s, c => c.GetJobAuditTrail(job.JobNumber));
             Assert.Equal(new[] { "Airway Bill No. 2", "HAWB No. 1", "HAWB No. 2", "No of Pkg" }, audit.Select(a => a.FieldName).OrderBy(f => f));

@@ -138,6 +138,16 @@ namespace NorroRel.Tests
             Assert.True(svc.Call(s, c => c.SavePayment(pay, owed, new List<TBL_PaymentChqDetail>(), 5)));
             Assert.False(svc.Call(s, c => c.GetExpensePaid(job, 4)).IsExpensePaid);
             Assert.Equal(20m, Assert.Single(svc.Call(s, c => c.GetCreditorDetail(creditor))).Amount);
+
+            // Paying one creditor leaves another creditor's expense on the same job and income account to pay.
+            int line = ExpenseTests.Account(svc, 1, "Pay shipping line"), haulier = ExpenseTests.Account(svc, 1, "Pay haulier");
+            ExpenseTests.Add(svc, s, ExpenseTests.Expense(job, line, 1, "Freight Charges", 200m, null), ExpenseTests.Expense(job, haulier, 1, "Freight Charges", 450m, null));
+            var freight = Voucher(svc, s, cash, haulier, 1, 450m);
+            Assert.True(svc.Call(s, c => c.SavePayment(freight, L(Line(job, 1, 450m)), new List<TBL_PaymentChqDetail>(), 5)));
+            Assert.Empty(svc.Call(s, c => c.GetCreditorDetail(haulier)));
+            Assert.Equal(200m, Assert.Single(svc.Call(s, c => c.GetCreditorDetail(line))).Amount);
+            Assert.Contains(svc.Call(s, c => c.CreditorList()), a => a.GenInfoId == line);
+            Assert.Equal(new[] { false, true }, svc.Call(s, c => c.GetExpenseGridById(job)).Where(g => g.JobIncTypeID == 1).Select(g => g.IsExpensePaid.Value));
         }
     }
 }

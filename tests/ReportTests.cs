@@ -120,6 +120,15 @@ namespace NorroRel.Tests
             Assert.Equal(0, soa.Rows.Count);
             Assert.Contains("Balance", soa.Columns.Cast<DataColumn>().Select(col => col.ColumnName));
             Assert.Equal(0, Service.Table(svc.Call(s, c => c.GenerateBankStmtReport(L("1999-01-01", "1999-12-31", 0, acc)))).Rows.Count);
+
+            // An opening balance counts once, brought forward or as a row of its own: a statement
+            // that starts on its date ends as one that starts after it (bank 1000, customer 250).
+            svc.Sql("UPDATE dbo.tbl_account SET openingbalamount = 250, openingbaldt = {0} WHERE geninfoid = {1}", new DateTime(2000, 12, 31), cust);
+            string[] starts = { "2000-12-31", "2001-01-01" };
+            Assert.Equal(new object[] { 950m, 950m }, starts.Select(from =>
+                Service.Table(svc.Call(s, c => c.GenerateBankStmtReport(L(from, "2001-12-31", 0, acc)))).Rows.Cast<DataRow>().Last()["Balance"]));
+            Assert.Equal(new object[] { 1350m, 1350m }, starts.Select(from =>
+                Service.Table(svc.Call(s, c => c.GenerateSOAReport(L(cust, 2, from, "2001-12-31", 0)))).Rows.Cast<DataRow>().Last()["Balance"]));
         }
     }
 }
