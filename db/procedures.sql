@@ -642,10 +642,7 @@ BEGIN
 		e.expenseaccountname::varchar, e.typename::varchar, e.jobinctypeid::smallint,
 		e.jobinctypedesc::varchar, e.expamount::numeric, e.chequeno::varchar, e.chequedate::timestamp,
 		e.remarks::varchar, e.ischqcancelled, e.inactive,
-		(coalesce(e.isexpensepaid, false) OR EXISTS (SELECT 1 FROM dbo.tbl_paymentdetail pd
-			JOIN dbo.tbl_payment p ON p.pvid = pd.pvid
-			WHERE pd.jobid = e.jobid AND pd.jobinctypeid = e.jobinctypeid AND p.geninfoid_paytoaccount = e.geninfoid_accountname
-			  AND NOT coalesce(pd.iscancelled, false) AND NOT coalesce(p.iscancelled, false))),
+		(coalesce(e.isexpensepaid, false) OR dbo.pay_is_paid(e.geninfoid_accountname, e.jobid, e.jobinctypeid)),
 		e.addby::varchar, e.adddt::timestamp, e.editby::varchar, e.editdt::timestamp
 	FROM dbo.tbl_jobexpense e
 	WHERE e.jobid = sp_getexpensegridbyid.jobid
@@ -1467,6 +1464,15 @@ LANGUAGE sql STABLE AS $$
 	  AND coalesce(pd.iscancelled, false) = false AND coalesce(p.iscancelled, false) = false
 $$;
 
+-- Whether a payment line, not cancelled, of a payment to the account, not cancelled, pays its
+-- expenses of one job and income account.
+CREATE OR REPLACE FUNCTION dbo.pay_is_paid(p_geninfoid integer, p_jobid integer, p_jobinctypeid integer) RETURNS boolean
+LANGUAGE sql STABLE AS $$
+	SELECT EXISTS (SELECT 1 FROM dbo.tbl_paymentdetail pd JOIN dbo.tbl_payment p ON p.pvid = pd.pvid
+	               WHERE pd.jobid = p_jobid AND pd.jobinctypeid = p_jobinctypeid AND p.geninfoid_paytoaccount = p_geninfoid
+	                 AND coalesce(pd.iscancelled, false) = false AND coalesce(p.iscancelled, false) = false)
+$$;
+
 -- Creditor lines: the expenses booked to an account that is not a bank (4) or cash (5) account,
 -- per account, job and income account, with what is still to pay.
 DROP FUNCTION IF EXISTS dbo.pay_creditor_lines(integer);
@@ -1521,10 +1527,7 @@ $$;
 CREATE OR REPLACE FUNCTION dbo.pay_mark_expense(p_jobid integer, p_jobinctypeid integer) RETURNS void
 LANGUAGE sql AS $$
 	UPDATE dbo.tbl_jobexpense e SET isexpensepaid = x.paid
-	FROM (SELECT e2.jobexpenseid, EXISTS (SELECT 1 FROM dbo.tbl_paymentdetail pd JOIN dbo.tbl_payment p ON p.pvid = pd.pvid
-	                     WHERE pd.jobid = p_jobid AND pd.jobinctypeid = p_jobinctypeid
-	                       AND p.geninfoid_paytoaccount = e2.geninfoid_accountname
-	                       AND coalesce(pd.iscancelled, false) = false AND coalesce(p.iscancelled, false) = false) AS paid
+	FROM (SELECT e2.jobexpenseid, dbo.pay_is_paid(e2.geninfoid_accountname, p_jobid, p_jobinctypeid) AS paid
 	      FROM dbo.tbl_jobexpense e2 WHERE e2.jobid = p_jobid AND e2.jobinctypeid = p_jobinctypeid) x
 	WHERE e.jobexpenseid = x.jobexpenseid AND e.isexpensepaid IS DISTINCT FROM x.paid
 $$;
@@ -2211,8 +2214,26 @@ BEGIN
 	ORDER BY x.geninfoid, x.invdate, x.invid;
 END $$;
 
--- Customer ledger in From..To: the opening balance (debit, on its date, or 1900-01-01 when it has
--- none), invoices (debit) and receipts (credit), chronological per customer.
+-- Documents of customer ledgers: the opening balance (debit, on its date, or 1900-01-01 when it
+-- has none), invoices (debit) and receipts (credit); k orders them within a day.
+DROP FUNCTION IF EXISTS dbo.rpt_customer_documents();
+CREATE OR REPLACE FUNCTION dbo.rpt_customer_documents()
+RETURNS TABLE(gid integer, ddate timestamp, dtype varchar, dref varchar, jref varchar, debit numeric,
+	credit numeric, k integer, id integer)
+LANGUAGE sql STABLE AS $$
+	SELECT oa.geninfoid, coalesce(oa.openingbaldt, timestamp '1900-01-01')::timestamp, 'Opening'::varchar,
+	       NULL::varchar, NULL::varchar, oa.openingbalamount::numeric, 0::numeric, 0, 0
+	FROM dbo.tbl_account oa WHERE coalesce(oa.openingbalamount, 0) <> 0
+	UNION ALL
+	SELECT v.geninfoid, v.invdate, 'Invoice'::varchar, v.invnumber, v.jobnumber, v.total, 0::numeric, 1, v.invid
+	FROM dbo.rpt_invoices() v
+	UNION ALL
+	SELECT l.geninfoid, l.rvdate, 'Receipt'::varchar, l.rvref, NULL::varchar, 0::numeric, sum(l.settled)::numeric, 2, l.rvid
+	FROM dbo.rpt_receipt_lines(1) l
+	GROUP BY l.geninfoid, l.rvdate, l.rvref, l.rvid
+$$;
+
+-- Customer ledger in From..To, chronological per customer.
 DROP FUNCTION IF EXISTS dbo.sp_getallstatementofaccounts(integer, integer, date, date, integer);
 DROP TYPE IF EXISTS dbo.sp_getallstatementofaccounts_result;
 CREATE TYPE dbo.sp_getallstatementofaccounts_result AS (customerid integer, customer varchar, "doc date" timestamp,
@@ -2226,17 +2247,7 @@ BEGIN
 	RETURN QUERY
 	SELECT d.gid, a.firstname::varchar, d.ddate, d.dtype, d.dref, d.jref, d.debit, d.credit,
 	       0::numeric, 0::numeric, 0::numeric, coalesce(sp_getallstatementofaccounts.displaylogo, 0) <> 0
-	FROM (SELECT v.geninfoid AS gid, v.invdate AS ddate, 'Invoice'::varchar AS dtype, v.invnumber AS dref,
-	             v.jobnumber AS jref, v.total AS debit, 0::numeric AS credit, 1 AS k, v.invid AS id
-	      FROM dbo.rpt_invoices() v
-	      UNION ALL
-	      SELECT l.geninfoid, l.rvdate, 'Receipt'::varchar, l.rvref, NULL::varchar, 0::numeric, sum(l.settled)::numeric, 2, l.rvid
-	      FROM dbo.rpt_receipt_lines(1) l
-	      GROUP BY l.geninfoid, l.rvdate, l.rvref, l.rvid
-	      UNION ALL
-	      SELECT oa.geninfoid, coalesce(oa.openingbaldt, timestamp '1900-01-01')::timestamp, 'Opening'::varchar,
-	             NULL::varchar, NULL::varchar, oa.openingbalamount::numeric, 0::numeric, 0, 0
-	      FROM dbo.tbl_account oa WHERE coalesce(oa.openingbalamount, 0) <> 0) d
+	FROM dbo.rpt_customer_documents() d
 	JOIN dbo.tbl_account a ON a.geninfoid = d.gid
 	WHERE (coalesce(sp_getallstatementofaccounts.accid, 0) = 0 OR d.gid = sp_getallstatementofaccounts.accid)
 	  AND (coalesce(sp_getallstatementofaccounts.custtype, 0) = 0 OR a.typeid = sp_getallstatementofaccounts.custtype)
@@ -2245,7 +2256,7 @@ BEGIN
 	ORDER BY d.gid, d.ddate, d.k, d.id;
 END $$;
 
--- Debit (opening balance + invoices) and credit (receipts) before @StatementFrom per customer.
+-- Debit and credit of the ledger's documents before @StatementFrom per customer.
 DROP FUNCTION IF EXISTS dbo.sp_getallpreviousstatementofaccounts(integer, integer, date);
 DROP TYPE IF EXISTS dbo.sp_getallpreviousstatementofaccounts_result;
 CREATE TYPE dbo.sp_getallpreviousstatementofaccounts_result AS (customerid integer, predebit numeric, precredit numeric);
@@ -2255,12 +2266,7 @@ LANGUAGE plpgsql AS $$
 BEGIN
 	RETURN QUERY
 	SELECT d.gid, coalesce(sum(d.debit), 0)::numeric, coalesce(sum(d.credit), 0)::numeric
-	FROM (SELECT v.geninfoid AS gid, v.total AS debit, 0::numeric AS credit, v.invdate AS ddate FROM dbo.rpt_invoices() v
-	      UNION ALL
-	      SELECT l.geninfoid, 0::numeric, l.settled, l.rvdate FROM dbo.rpt_receipt_lines(1) l
-	      UNION ALL
-	      SELECT oa.geninfoid, oa.openingbalamount::numeric, 0::numeric, coalesce(oa.openingbaldt, timestamp '1900-01-01')
-	      FROM dbo.tbl_account oa WHERE coalesce(oa.openingbalamount, 0) <> 0) d
+	FROM dbo.rpt_customer_documents() d
 	JOIN dbo.tbl_account a ON a.geninfoid = d.gid
 	WHERE (coalesce(sp_getallpreviousstatementofaccounts.accid, 0) = 0 OR d.gid = sp_getallpreviousstatementofaccounts.accid)
 	  AND (coalesce(sp_getallpreviousstatementofaccounts.custtype, 0) = 0 OR a.typeid = sp_getallpreviousstatementofaccounts.custtype)
