@@ -51,13 +51,13 @@ END $$;
 -- and CreateToken through only when no session is found) and is refused everything else.
 DROP FUNCTION IF EXISTS dbo.sp_getsessiontokenbysessionkey(varchar);
 DROP TYPE IF EXISTS dbo.sp_getsessiontokenbysessionkey_result;
-CREATE TYPE dbo.sp_getsessiontokenbysessionkey_result AS (sessionkey varchar, expirytime timestamp);
+CREATE TYPE dbo.sp_getsessiontokenbysessionkey_result AS (sessionkey varchar, expirytime timestamp, userid bigint);
 CREATE FUNCTION dbo.sp_getsessiontokenbysessionkey(sessionkey varchar)
 RETURNS SETOF dbo.sp_getsessiontokenbysessionkey_result
 LANGUAGE plpgsql AS $$
 BEGIN
 	RETURN QUERY
-	SELECT s.sessionkey::varchar, s.expirytime FROM dbo.tbl_session s
+	SELECT s.sessionkey::varchar, s.expirytime, s.userid FROM dbo.tbl_session s
 	WHERE s.sessionkey = sp_getsessiontokenbysessionkey.sessionkey
 	  AND s.expirytime >= localtimestamp
 	LIMIT 1;
@@ -76,8 +76,7 @@ BEGIN
 	LIMIT 1;
 END $$;
 
--- Slides the expiry: now + the session's own timetolive. Matched on the key alone, as
--- RefreshToken passes UserId 0.
+-- Slides the expiry of the user's session: now + the session's own timetolive.
 CREATE OR REPLACE FUNCTION dbo.sp_updatesession(sessionkey varchar, userid bigint)
 RETURNS integer
 LANGUAGE plpgsql AS $$
@@ -85,7 +84,8 @@ BEGIN
 	UPDATE dbo.tbl_session s
 	SET lastaccess = localtimestamp,
 	    expirytime = localtimestamp + make_interval(mins => s.timetolive)
-	WHERE s.sessionkey = sp_updatesession.sessionkey;
+	WHERE s.sessionkey = sp_updatesession.sessionkey
+	  AND s.userid = sp_updatesession.userid;
 	RETURN 0;
 END $$;
 

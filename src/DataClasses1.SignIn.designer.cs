@@ -41,6 +41,8 @@ namespace NorroRel
 		
 		private System.Nullable<System.DateTime> _expirytime;
 		
+		private System.Nullable<long> _userid;
+		
 		public sp_GetSessionTokenBySessionKeyResult()
 		{
 		}
@@ -73,6 +75,22 @@ namespace NorroRel
 				if ((this._expirytime != value))
 				{
 					this._expirytime = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_userid", DbType="BigInt")]
+		public System.Nullable<long> userid
+		{
+			get
+			{
+				return this._userid;
+			}
+			set
+			{
+				if ((this._userid != value))
+				{
+					this._userid = value;
 				}
 			}
 		}

@@ -91,7 +91,7 @@ namespace NorroRel
             int employeeId;
             try
             {
-                employeeId = db.TBL_Employees.Max(m => m.EmployeeId) + 1;
+                employeeId = (db.TBL_Employees.Max(m => (int?)m.EmployeeId) ?? 0) + 1;
             }
             catch (Exception ex)
             {                
@@ -266,9 +266,9 @@ namespace NorroRel
         {
             try
             {
-                return db.sp_GetEmployeeSearchDetails(obj[0],
-                    Convert.ToInt32(obj[1])
-                    , Convert.ToInt32(obj[2])).ToList();
+                return db.sp_GetEmployeeSearchDetails(obj?[0],
+                    Convert.ToInt32(obj?[1])
+                    , Convert.ToInt32(obj?[2])).ToList();
                     
             }
             catch (Exception ex)

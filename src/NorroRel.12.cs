@@ -127,13 +127,13 @@ namespace NorroRel
                 // str must hold at least 29 entries in the order the procedure's parameters
                 // expect; a null or shorter list, or a value that fails date or number conversion,
                 // raises here and returns as a fault.
-                var Res = db.sp_GetExpenseSearchDetail(Convert.ToDateTime(str[0]), Convert.ToDateTime(str[1]), Convert.ToDateTime(str[2]), 
-                    Convert.ToDateTime(str[3]), str[4], Convert.ToInt32(str[5]), str[6], str[7], str[8], str[9], Convert.ToInt32(str[10]), str[11],
-                    Convert.ToInt32(str[12]), Convert.ToInt32(str[13]), Convert.ToDecimal(str[14]),
-                    Convert.ToDateTime(str[15]), Convert.ToDateTime(str[16]), Convert.ToDateTime(str[17]), Convert.ToDateTime(str[18]),
-                    Convert.ToDateTime(str[19]), Convert.ToDateTime(str[20]), Convert.ToInt32(str[21]), Convert.ToInt32(str[22]),
-                    Convert.ToInt32(str[23]), Convert.ToInt32(str[24]),
-                    Convert.ToInt32(str[25]), Convert.ToInt32(str[26]), Convert.ToInt32(str[27]), Convert.ToInt32(str[28])).ToList();
+                var Res = db.sp_GetExpenseSearchDetail(Convert.ToDateTime(str?[0]), Convert.ToDateTime(str?[1]), Convert.ToDateTime(str?[2]), 
+                    Convert.ToDateTime(str?[3]), str?[4], Convert.ToInt32(str?[5]), str?[6], str?[7], str?[8], str?[9], Convert.ToInt32(str?[10]), str?[11],
+                    Convert.ToInt32(str?[12]), Convert.ToInt32(str?[13]), Convert.ToDecimal(str?[14]),
+                    Convert.ToDateTime(str?[15]), Convert.ToDateTime(str?[16]), Convert.ToDateTime(str?[17]), Convert.ToDateTime(str?[18]),
+                    Convert.ToDateTime(str?[19]), Convert.ToDateTime(str?[20]), Convert.ToInt32(str?[21]), Convert.ToInt32(str?[22]),
+                    Convert.ToInt32(str?[23]), Convert.ToInt32(str?[24]),
+                    Convert.ToInt32(str?[25]), Convert.ToInt32(str?[26]), Convert.ToInt32(str?[27]), Convert.ToInt32(str?[28])).ToList();
 
                 // These names pick and order the columns of the returned table; each must match a
                 // property of the result rows, and adding or moving one changes what callers read.
@@ -160,13 +160,13 @@ namespace NorroRel
         {
             try
             {
-                return db.sp_GetExpenseSearchDetail(Convert.ToDateTime(str[0]), Convert.ToDateTime(str[1]), Convert.ToDateTime(str[2]),
-                    Convert.ToDateTime(str[3]), str[4], Convert.ToInt32(str[5]), str[6], str[7], str[8], str[9], Convert.ToInt32(str[10]), str[11],
-                    Convert.ToInt32(str[12]), Convert.ToInt32(str[13]), Convert.ToDecimal(str[14]),
-                    Convert.ToDateTime(str[15]), Convert.ToDateTime(str[16]), Convert.ToDateTime(str[17]), Convert.ToDateTime(str[18]),
-                    Convert.ToDateTime(str[19]), Convert.ToDateTime(str[20]), Convert.ToInt32(str[21]), Convert.ToInt32(str[22]),
-                    Convert.ToInt32(str[23]), Convert.ToInt32(str[24]),
-                    Convert.ToInt32(str[25]), Convert.ToInt32(str[26]), Convert.ToInt32(str[27]), Convert.ToInt32(str[28])).ToList();
+                return db.sp_GetExpenseSearchDetail(Convert.ToDateTime(str?[0]), Convert.ToDateTime(str?[1]), Convert.ToDateTime(str?[2]),
+                    Convert.ToDateTime(str?[3]), str?[4], Convert.ToInt32(str?[5]), str?[6], str?[7], str?[8], str?[9], Convert.ToInt32(str?[10]), str?[11],
+                    Convert.ToInt32(str?[12]), Convert.ToInt32(str?[13]), Convert.ToDecimal(str?[14]),
+                    Convert.ToDateTime(str?[15]), Convert.ToDateTime(str?[16]), Convert.ToDateTime(str?[17]), Convert.ToDateTime(str?[18]),
+                    Convert.ToDateTime(str?[19]), Convert.ToDateTime(str?[20]), Convert.ToInt32(str?[21]), Convert.ToInt32(str?[22]),
+                    Convert.ToInt32(str?[23]), Convert.ToInt32(str?[24]),
+                    Convert.ToInt32(str?[25]), Convert.ToInt32(str?[26]), Convert.ToInt32(str?[27]), Convert.ToInt32(str?[28])).ToList();
             }
             catch (Exception ex)
             {

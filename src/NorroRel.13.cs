@@ -289,7 +289,7 @@ namespace NorroRel
                             }
                             catch
                             {
-                                ;
+                                throw;
                             }
                             foreach (TBL_PaymentDetail d in pd)
                             {
@@ -322,7 +322,7 @@ namespace NorroRel
                             }
                             catch
                             {
-                                ;
+                                throw;
                             }
                             foreach (TBL_PaymentDetail d in pd)
                             {

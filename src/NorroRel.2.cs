@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using System.Transactions;
 
 namespace NorroRel
 {
@@ -131,7 +132,8 @@ namespace NorroRel
                     
                     flag = true;
                 }
-                else
+                // The edit replaces the contacts: it is saved whole or not at all.
+                else using (TransactionScope scope = new TransactionScope())
                 {   _acc.FirstName = acc.FirstName;
                     _acc.CRNo = acc.CRNo;
                     _acc.CCNo = acc.CCNo;
@@ -171,6 +173,7 @@ namespace NorroRel
                         }
                     }
                     flag = true;
+                    scope.Complete();
                 }
             }
 

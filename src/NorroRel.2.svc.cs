@@ -38,14 +38,14 @@ namespace NorroRel
                 // pass as text, 12 to 26 parse as integers. A null list throws
                 // NullReferenceException, and a short list or unparseable entry throws, all turned
                 // into a fault.
-                List<sp_GetInvoiceSearchDetailsResult> results = db.sp_GetInvoiceSearchDetails(Convert.ToDateTime(obj[0])
-                    , Convert.ToDateTime(obj[1]), Convert.ToDateTime(obj[2]), Convert.ToDateTime(obj[3]),
-                        Convert.ToDateTime(obj[4]), Convert.ToDateTime(obj[5]),
-                        Convert.ToDateTime(obj[6]), Convert.ToDateTime(obj[7]), obj[8], obj[9],
-                        obj[10], obj[11],
-                        Convert.ToInt32(obj[12]), Convert.ToInt32(obj[13]), Convert.ToInt32(obj[14]), Convert.ToInt32(obj[15]), Convert.ToInt32(obj[16]),
-                    Convert.ToInt32(obj[17]), Convert.ToInt32(obj[18]), Convert.ToInt32(obj[19]), Convert.ToInt32(obj[20]), Convert.ToInt32(obj[21]),
-                    Convert.ToInt32(obj[22]), Convert.ToInt32(obj[23]), Convert.ToInt32(obj[24]), Convert.ToInt32(obj[25]), Convert.ToInt32(obj[26]), obj[27]).ToList();
+                List<sp_GetInvoiceSearchDetailsResult> results = db.sp_GetInvoiceSearchDetails(Convert.ToDateTime(obj?[0])
+                    , Convert.ToDateTime(obj?[1]), Convert.ToDateTime(obj?[2]), Convert.ToDateTime(obj?[3]),
+                        Convert.ToDateTime(obj?[4]), Convert.ToDateTime(obj?[5]),
+                        Convert.ToDateTime(obj?[6]), Convert.ToDateTime(obj?[7]), obj?[8], obj?[9],
+                        obj?[10], obj?[11],
+                        Convert.ToInt32(obj?[12]), Convert.ToInt32(obj?[13]), Convert.ToInt32(obj?[14]), Convert.ToInt32(obj?[15]), Convert.ToInt32(obj?[16]),
+                    Convert.ToInt32(obj?[17]), Convert.ToInt32(obj?[18]), Convert.ToInt32(obj?[19]), Convert.ToInt32(obj?[20]), Convert.ToInt32(obj?[21]),
+                    Convert.ToInt32(obj?[22]), Convert.ToInt32(obj?[23]), Convert.ToInt32(obj?[24]), Convert.ToInt32(obj?[25]), Convert.ToInt32(obj?[26]), obj?[27]).ToList();
 
                 DataTable dt = CompressedBinaryConverterData.ToDataTable(columns, results);
 
@@ -77,14 +77,14 @@ namespace NorroRel
 
                 // Index order differs from the invoice search: entry 25 passes as text and 26
                 // parses as an integer, so callers cannot reuse one filter list for both searches.
-                List<sp_GetProformaInvoiceSearchDetailsResult> results = db.sp_GetProformaInvoiceSearchDetails(Convert.ToDateTime(obj[0])
-                    , Convert.ToDateTime(obj[1]), Convert.ToDateTime(obj[2]), Convert.ToDateTime(obj[3]),
-                        Convert.ToDateTime(obj[4]), Convert.ToDateTime(obj[5]),
-                        Convert.ToDateTime(obj[6]), Convert.ToDateTime(obj[7]), obj[8], obj[9],
-                        obj[10], obj[11],
-                        Convert.ToInt32(obj[12]), Convert.ToInt32(obj[13]), Convert.ToInt32(obj[14]), Convert.ToInt32(obj[15]), Convert.ToInt32(obj[16]),
-                    Convert.ToInt32(obj[17]), Convert.ToInt32(obj[18]), Convert.ToInt32(obj[19]), Convert.ToInt32(obj[20]), Convert.ToInt32(obj[21]),
-                    Convert.ToInt32(obj[22]), Convert.ToInt32(obj[23]), Convert.ToInt32(obj[24]), obj[25], Convert.ToInt32(obj[26])).ToList();
+                List<sp_GetProformaInvoiceSearchDetailsResult> results = db.sp_GetProformaInvoiceSearchDetails(Convert.ToDateTime(obj?[0])
+                    , Convert.ToDateTime(obj?[1]), Convert.ToDateTime(obj?[2]), Convert.ToDateTime(obj?[3]),
+                        Convert.ToDateTime(obj?[4]), Convert.ToDateTime(obj?[5]),
+                        Convert.ToDateTime(obj?[6]), Convert.ToDateTime(obj?[7]), obj?[8], obj?[9],
+                        obj?[10], obj?[11],
+                        Convert.ToInt32(obj?[12]), Convert.ToInt32(obj?[13]), Convert.ToInt32(obj?[14]), Convert.ToInt32(obj?[15]), Convert.ToInt32(obj?[16]),
+                    Convert.ToInt32(obj?[17]), Convert.ToInt32(obj?[18]), Convert.ToInt32(obj?[19]), Convert.ToInt32(obj?[20]), Convert.ToInt32(obj?[21]),
+                    Convert.ToInt32(obj?[22]), Convert.ToInt32(obj?[23]), Convert.ToInt32(obj?[24]), obj?[25], Convert.ToInt32(obj?[26])).ToList();
 
                 DataTable dt = CompressedBinaryConverterData.ToDataTable(columns, results);
 
@@ -99,10 +99,10 @@ namespace NorroRel
         {
             try
             {
-                // Takes the InvRef of the row with the highest InvNumber among prefixes that start
-                // with code, so "AB" also matches "ABC". The InvId 26867 row is always left out of
-                // this lookup.
-                string refNo = db.TBL_Invoices.Where(m => m.InvPrefix.StartsWith(code) && m.InvId != 26867).OrderByDescending(m => m.InvNumber).Select(m => m.InvRef).FirstOrDefault();
+                // Takes the InvRef of the row with the highest InvNumber under the prefix code
+                // itself, so "AB" does not count "ABC" invoices. The InvId 26867 row is always
+                // left out of this lookup.
+                string refNo = db.TBL_Invoices.Where(m => m.InvPrefix == code && m.InvId != 26867).OrderByDescending(m => m.InvNumber).Select(m => m.InvRef).FirstOrDefault();
                 int inv = 1;
                 // InvRef must hold digits only; "00041" gives 42, while any non-numeric text
                 // throws FormatException and is returned as a fault. When no row matches, the
@@ -123,7 +123,7 @@ namespace NorroRel
             {
                 // Same rule as GetInvReference, applied to proforma invoices; the two sequences
                 // are counted separately.
-                string refNo = db.TBL_ProformaInvoices.Where(m => m.InvPrefix.StartsWith(code) && m.InvId != 26867).OrderByDescending(m => m.InvNumber).Select(m => m.InvRef).FirstOrDefault();
+                string refNo = db.TBL_ProformaInvoices.Where(m => m.InvPrefix == code && m.InvId != 26867).OrderByDescending(m => m.InvNumber).Select(m => m.InvRef).FirstOrDefault();
                 int inv = 1;
                 if (!string.IsNullOrWhiteSpace(refNo))
                     inv = Convert.ToInt32((refNo)) + 1;

@@ -318,7 +318,7 @@ namespace NorroRel
         {
             try
             {
-                var aa = db.sp_GetAccountSearchDetails(obj[0], Convert.ToInt32(obj[1]), Convert.ToInt32(obj[2])).ToList();
+                var aa = db.sp_GetAccountSearchDetails(obj?[0], Convert.ToInt32(obj?[1]), Convert.ToInt32(obj?[2])).ToList();
 
                 return aa;
             }
@@ -371,28 +371,28 @@ namespace NorroRel
             try
             {
                 var aa = db.sp_GetJobSearchDetails(
-                                            Convert.ToDateTime(obj[0]),
-                                            Convert.ToDateTime(obj[1]),
-                                            obj[2],
-                                            obj[3],
-                                            obj[4],
-                                            Convert.ToDateTime(obj[5]),
-                                            Convert.ToDateTime(obj[6]),
-                                            Convert.ToDateTime(obj[7]),
-                                            Convert.ToDateTime(obj[8]),
-                                            Convert.ToInt32(obj[9]),
-                                            Convert.ToInt32(obj[10]),
-                                            Convert.ToInt32(obj[11]),
-                                            Convert.ToInt32(obj[12]),
-                                            Convert.ToInt32(obj[13]),
-                                            Convert.ToInt32(obj[14]),
-                                            Convert.ToInt32(obj[15]),
-                                            Convert.ToInt32(obj[16]),
-                                            Convert.ToInt32(obj[17]),
-                                            Convert.ToInt32(obj[18]),
-                                            Convert.ToInt32(obj[19]),
-                                            Convert.ToInt32(obj[20]),
-                                            obj[21]
+                                            Convert.ToDateTime(obj?[0]),
+                                            Convert.ToDateTime(obj?[1]),
+                                            obj?[2],
+                                            obj?[3],
+                                            obj?[4],
+                                            Convert.ToDateTime(obj?[5]),
+                                            Convert.ToDateTime(obj?[6]),
+                                            Convert.ToDateTime(obj?[7]),
+                                            Convert.ToDateTime(obj?[8]),
+                                            Convert.ToInt32(obj?[9]),
+                                            Convert.ToInt32(obj?[10]),
+                                            Convert.ToInt32(obj?[11]),
+                                            Convert.ToInt32(obj?[12]),
+                                            Convert.ToInt32(obj?[13]),
+                                            Convert.ToInt32(obj?[14]),
+                                            Convert.ToInt32(obj?[15]),
+                                            Convert.ToInt32(obj?[16]),
+                                            Convert.ToInt32(obj?[17]),
+                                            Convert.ToInt32(obj?[18]),
+                                            Convert.ToInt32(obj?[19]),
+                                            Convert.ToInt32(obj?[20]),
+                                            obj?[21]
                                             ).ToList();
                 string[] arrColumnNames = new string[] { "Inactive", "Job_date", "Job_type", "JobLocation", "Job_ref", "Invoice_date", "Invoice_ref", "Customer", "Storage_location", "Cargo_type", "Number", "Package", "Shipment", "Origin", "Destination", "Invoiced", "Add_by", "Add_date", "Edit_by", "Edit_date", "JobId" };
                 DataTable dt = CompressedBinaryConverterData.ToDataTable<sp_GetJobSearchDetailsResult>(arrColumnNames,aa);

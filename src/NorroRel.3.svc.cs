@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.Linq;
 using System.ServiceModel;
+using System.Transactions;
 
 namespace NorroRel
 {
@@ -42,7 +43,7 @@ namespace NorroRel
             int a;
             try
             {
-                var lastRef = (from m in db.TBL_Receipts where m.RvRefPrefix.StartsWith(code) 
+                var lastRef = (from m in db.TBL_Receipts where m.RvRefPrefix == code 
                                    orderby m.RvId descending select m.RvRefSuffix).FirstOrDefault();
                 
                 a = 1;
@@ -223,6 +224,8 @@ namespace NorroRel
             try
             {
                 var receipt = (from m in db.TBL_Receipts where m.RvId.Equals(r.RvId) select m).FirstOrDefault();
+                // The receipt and its lines are saved whole or not at all.
+                using (TransactionScope scope = new TransactionScope())
                 if (receipt == null)
                 {
                     db.TBL_Receipts.InsertOnSubmit(r);
@@ -236,6 +239,7 @@ namespace NorroRel
                         }
                     }
                     a = true;
+                    scope.Complete();
                 }
                 else
                 {
@@ -255,16 +259,20 @@ namespace NorroRel
                     receipt.Bank = r.Bank;
                     db.SubmitChanges();
 
+                    // The lines are written anew, each keeping who added it and when.
+                    var oldDetails = db.TBL_ReceiptDetails.Where(m => m.RvId == r.RvId).ToList();
                     db.sp_DeleteReceiptDetails(r.RvId);
                     if (rdetail.Count() > 0)
                     {
                         foreach (var d in rdetail)
                         {
                             var rd = d;
-                            db.sp_SaveReceiptDetails(r.RvId, rd.JobId, rd.Amount, rd.Discount, rd.Loss, rd.IsCancelled, rd.IsInvoiced, null, null, rd.EditBy, rd.EditDt);
+                            var old = oldDetails.Where(m => m.JobId == rd.JobId).FirstOrDefault();
+                            db.sp_SaveReceiptDetails(r.RvId, rd.JobId, rd.Amount, rd.Discount, rd.Loss, rd.IsCancelled, rd.IsInvoiced, old?.AddBy, old?.AddDt, rd.EditBy, rd.EditDt);
                         }
                     }
                     a = true;
+                    scope.Complete();
                 }
             }
             catch (Exception ex)
@@ -278,10 +286,10 @@ namespace NorroRel
         {
             try
             {
-                var rcvDetail = db.sp_GetReceiptSearchDetails(obj[0], obj[1], obj[2], obj[3], obj[4], Convert.ToDateTime(obj[5]), Convert.ToDateTime(obj[6]),
-                    Convert.ToDateTime(obj[7]), Convert.ToDateTime(obj[8]), Convert.ToDateTime(obj[9]), Convert.ToDateTime(obj[10]), Convert.ToDateTime(obj[11]),
-                    Convert.ToDateTime(obj[12]), Convert.ToDateTime(obj[13]), Convert.ToDateTime(obj[14]), Convert.ToInt32(obj[15]), Convert.ToInt32(obj[16]),
-                    Convert.ToInt32(obj[17]), Convert.ToInt32(obj[18]), Convert.ToInt32(obj[19]), Convert.ToInt32(obj[20]), Convert.ToInt32(obj[21]), Convert.ToInt32(obj[22])).ToList();
+                var rcvDetail = db.sp_GetReceiptSearchDetails(obj?[0], obj?[1], obj?[2], obj?[3], obj?[4], Convert.ToDateTime(obj?[5]), Convert.ToDateTime(obj?[6]),
+                    Convert.ToDateTime(obj?[7]), Convert.ToDateTime(obj?[8]), Convert.ToDateTime(obj?[9]), Convert.ToDateTime(obj?[10]), Convert.ToDateTime(obj?[11]),
+                    Convert.ToDateTime(obj?[12]), Convert.ToDateTime(obj?[13]), Convert.ToDateTime(obj?[14]), Convert.ToInt32(obj?[15]), Convert.ToInt32(obj?[16]),
+                    Convert.ToInt32(obj?[17]), Convert.ToInt32(obj?[18]), Convert.ToInt32(obj?[19]), Convert.ToInt32(obj?[20]), Convert.ToInt32(obj?[21]), Convert.ToInt32(obj?[22])).ToList();
 
                 var headers = new[] { "Email", "Is_cancelled", "Rv_date", "RV_ref", "Job_date", "Job_ref", "Inv_date", "Inv_ref", "Customer", "Invoice_to", "Amount", 
                     "Inv_amount", "Account", "Account_bank", "Type_name", "Is_transfer", "Cheque_no", "Cheque_date", "Cheque_bank", "Total_amount", "Add_by", "Add_date", 
@@ -420,7 +428,7 @@ namespace NorroRel
         {
             try
             {
-                return db.sp_GetCancelledChequeSearch(obj[0], Convert.ToInt32(obj[1]), Convert.ToInt32(obj[2])).ToList();
+                return db.sp_GetCancelledChequeSearch(obj?[0], Convert.ToInt32(obj?[1]), Convert.ToInt32(obj?[2])).ToList();
             }
             catch (Exception ex)
             {

@@ -21,8 +21,8 @@ namespace NorroRel
         {
             try
             {
-                var result = db.sp_GetAllOutStandingStmtDetailed(Convert.ToInt32(obj[0]), Convert.ToInt32(obj[1]), Convert.ToDateTime(obj[2]),
-                Convert.ToDateTime(obj[3]), Convert.ToInt32(obj[4]), Convert.ToInt32(obj[5]), Convert.ToInt32(obj[6])).ToList();
+                var result = db.sp_GetAllOutStandingStmtDetailed(Convert.ToInt32(obj?[0]), Convert.ToInt32(obj?[1]), Convert.ToDateTime(obj?[2]),
+                Convert.ToDateTime(obj?[3]), Convert.ToInt32(obj?[4]), Convert.ToInt32(obj?[5]), Convert.ToInt32(obj?[6])).ToList();
 
                 var ResultGroupByKey = result.GroupBy(x => x.GenInfoId, x => x, (k, v) => new { key = k, value = v.ToList() }).ToDictionary(x => x.key, x => x.value);
                 List<sp_GetAllOutStandingStmtDetailedResult> lstOutStandStmt = new List<sp_GetAllOutStandingStmtDetailedResult>();
@@ -153,11 +153,11 @@ namespace NorroRel
         {
             try
             {
-                var data = db.sp_GetChequeInUseReports(Convert.ToInt32(param[0])
-                   , Convert.ToInt32(param[1]), param[2], Convert.ToDateTime(param[3])
-                   , Convert.ToDateTime(param[4]), Convert.ToDateTime(param[5])
-                   , Convert.ToDateTime(param[6]), Convert.ToDateTime(param[7])
-                   , Convert.ToDateTime(param[8]), param[9]).ToList();
+                var data = db.sp_GetChequeInUseReports(Convert.ToInt32(param?[0])
+                   , Convert.ToInt32(param?[1]), param?[2], Convert.ToDateTime(param?[3])
+                   , Convert.ToDateTime(param?[4]), Convert.ToDateTime(param?[5])
+                   , Convert.ToDateTime(param?[6]), Convert.ToDateTime(param?[7])
+                   , Convert.ToDateTime(param?[8]), param?[9]).ToList();
 
                 var cols = new string[]{   "Account_name",
                                             "Cheque_date",
@@ -269,7 +269,7 @@ namespace NorroRel
         }
         public SessionToken GetsSessionTokenBySessionKey(String SessionKey)
         {
-            return db.sp_GetSessionTokenBySessionKey(SessionKey).Select(x => new SessionToken { SessionKey = x.sessionkey, ExpiryTime = x.expirytime }).FirstOrDefault();
+            return db.sp_GetSessionTokenBySessionKey(SessionKey).Select(x => new SessionToken { SessionKey = x.sessionkey, ExpiryTime = x.expirytime, UserId = Convert.ToInt64(x.userid) }).FirstOrDefault();
         }
         public String GetSessionTokenByUserId(int? EmployeeId)
         {
@@ -318,7 +318,7 @@ namespace NorroRel
                 var objListCarrier = db.TBL_Carriers.Where(m => m.CarrierDesc.Trim().ToUpper().Equals(Carrier.Trim().ToUpper()) && m.inactive == false).ToList();
                 if (objListCarrier.Count > 1)
                 {
-                    return false;
+                    return true;
                 }
                 else
                 {
@@ -345,7 +345,7 @@ namespace NorroRel
                 var objListCountry = db.TBL_Countries.Where(m => m.CountryName.Trim().ToUpper().Equals(Country.Trim().ToUpper()) && m.inactive == false).ToList();
                 if (objListCountry.Count > 1)
                 {
-                    return false;
+                    return true;
                 }
                 else
                 {
@@ -372,7 +372,7 @@ namespace NorroRel
                 var objListArea = db.TBL_Areas.Where(m => m.AreaName.Trim().ToUpper().Equals(area.Trim().ToUpper()) && m.Inactive == false).ToList();
                 if (objListArea.Count > 1)
                 {
-                    return false;
+                    return true;
                 }
                 else
                 {
@@ -399,7 +399,7 @@ namespace NorroRel
                 var objListlocation = db.TBL_StorageLocations.Where(m => m.StorageLocDesc.Trim().ToUpper().Equals(storagelocation.Trim().ToUpper()) && m.inactive == false).ToList();
                 if (objListlocation.Count > 1)
                 {
-                    return false;
+                    return true;
                 }
                 else
                 {

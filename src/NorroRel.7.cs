@@ -20,9 +20,9 @@ namespace NorroRel
             {
                 // A missing stored invoice is what marks this call as a new invoice; the job, by
                 // contrast, is expected to exist already, since its JobNumber is read in both
-                // branches.
+                // branches. The stored job is the invoice's own, as an invoice's key is its job's.
                 var oldInv = db.TBL_Invoices.Where(m => m.InvId == newInv.InvId).FirstOrDefault();
-                var oldJob = db.TBL_Jobs.Where(m => m.JobId == newJob.JobId).FirstOrDefault();
+                var oldJob = db.TBL_Jobs.Where(m => m.JobId == newInv.InvId).FirstOrDefault();
                 List<TBL_AuditTrail> newAudits = new List<TBL_AuditTrail>();
 
                 // New invoice: only markups are logged, one "Add" row per detail that has a

@@ -25,7 +25,7 @@ namespace NorroRel
                 List<TBL_AuditTrail> lstAudit = new List<TBL_AuditTrail>();
                 #region Get Old data from database
                 var oldInv = db.TBL_ProformaInvoices.Where(m => m.InvId.Equals(newInv.InvId)).FirstOrDefault();
-                var oldJob = db.TBL_Jobs.Where(m => m.JobId.Equals(newJob.JobId)).FirstOrDefault();
+                var oldJob = db.TBL_Jobs.Where(m => m.JobId.Equals(newInv.InvId)).FirstOrDefault();
 
                 #endregion
 
@@ -94,8 +94,8 @@ namespace NorroRel
 
                     #region Proforma Job
 
-                    // The old job is looked up by newJob.JobId, so both ids are the same whenever
-                    // oldJob was found, and this row is written only in that case.
+                    // The old job is the invoice's own (its key is the job's), so this row is
+                    // written when the invoice is moved to another job.
                     if (newJob.JobId != oldJob.JobId)//Job no
                     {
                         lstAudit.Add(new TBL_AuditTrail()

@@ -151,7 +151,7 @@ namespace NorroRel
         {
             try
             {
-                return (int)db.TBL_Accounts.Max(m => m.GenInfoId) + 1;
+                return (db.TBL_Accounts.Max(m => (int?)m.GenInfoId) ?? 0) + 1;
             }
             catch (Exception ex)
             {

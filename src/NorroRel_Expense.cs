@@ -349,14 +349,14 @@ namespace NorroRel
         {
             try
             {
-                var x = db.sp_GetPaymentSearchDetail(Convert.ToDateTime(obj[0]), Convert.ToDateTime(obj[1]),
-                                                                    Convert.ToDateTime(obj[2]), Convert.ToDateTime(obj[3]),
-                                                                    obj[4], Convert.ToInt32(obj[5]), Convert.ToInt32(obj[6]), obj[7],
-                                                                    obj[8], obj[9], Convert.ToInt32(obj[10]), Convert.ToInt32(obj[11])
-                                                                    , Convert.ToDateTime(obj[12]), Convert.ToDateTime(obj[13])
-                                                                    , Convert.ToDateTime(obj[14]), Convert.ToDateTime(obj[15])
-                                                                    , Convert.ToDateTime(obj[16]), Convert.ToDateTime(obj[17])
-                                                                    , Convert.ToInt32(obj[18]), Convert.ToInt32(obj[19])
+                var x = db.sp_GetPaymentSearchDetail(Convert.ToDateTime(obj?[0]), Convert.ToDateTime(obj?[1]),
+                                                                    Convert.ToDateTime(obj?[2]), Convert.ToDateTime(obj?[3]),
+                                                                    obj?[4], Convert.ToInt32(obj?[5]), Convert.ToInt32(obj?[6]), obj?[7],
+                                                                    obj?[8], obj?[9], Convert.ToInt32(obj?[10]), Convert.ToInt32(obj?[11])
+                                                                    , Convert.ToDateTime(obj?[12]), Convert.ToDateTime(obj?[13])
+                                                                    , Convert.ToDateTime(obj?[14]), Convert.ToDateTime(obj?[15])
+                                                                    , Convert.ToDateTime(obj?[16]), Convert.ToDateTime(obj?[17])
+                                                                    , Convert.ToInt32(obj?[18]), Convert.ToInt32(obj?[19])
                                                                  ).ToList();
 
                 string[] headers = new string[] {"Email", "IsCancelled", "PV_date", "PV_ref", "Job_date", "Job_ref","Inv_date", "Inv_ref",
@@ -458,7 +458,7 @@ namespace NorroRel
             int refNo;
             try
             {
-                string Ref = db.TBL_Payments.Where(x => x.PvRefPrefix.StartsWith(code)).OrderByDescending(x => x.PvId).Select(x => x.PvRefSuffix).FirstOrDefault();
+                string Ref = db.TBL_Payments.Where(x => x.PvRefPrefix == code).OrderByDescending(x => x.PvId).Select(x => x.PvRefSuffix).FirstOrDefault();
                 refNo = 1;
                 if (!string.IsNullOrWhiteSpace(Ref))
                 {

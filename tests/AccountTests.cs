@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.ServiceModel;
 using Xunit;
 
 namespace NorroRel.Tests
@@ -66,6 +67,12 @@ namespace NorroRel.Tests
             Assert.All(audit, a => Assert.Equal("admin", a.ChangeBy));
             Assert.Equal("39000002", audit.Single(a => a.FieldName == "Mobile Number 1").ChangeTo);
             Assert.Equal(new[] { null, "a@b.bh" }, svc.Call(s, c => c.GetAccountHistoryAuditTaril(id)).OrderBy(h => h.RecordId).Select(h => h.Email));
+
+            // An edit whose new contact can't be stored saves nothing: the account and its contacts stay.
+            acc.Email = "c@d.bh";
+            Assert.ThrowsAny<FaultException>(() => svc.Call(s, c => c.SaveAccount(acc, new List<AccountContact> { Contact('P', "Accounts department, second floor, ask for the manager", "17000003") })));
+            Assert.Equal("a@b.bh", svc.Call(s, c => c.SelectAccount(id)).Email);
+            Assert.Equal(new[] { "17000001", "39000002" }, svc.Call(s, c => c.GetAccNumbr(id)).OrderBy(n => n.Row_Id).Select(n => n.ContactNmbr));
         }
 
         [Fact]

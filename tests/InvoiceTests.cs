@@ -86,7 +86,9 @@ namespace NorroRel.Tests
             Assert.Equal(prefix + "00001", found.Rows[0]["Inv_ref"]);
             Assert.Equal(155.0, (double)found.Rows[0]["Final Amount"], 3);
 
-            // The edit: a shipment where there was none, a new type number, a new markup on one line.
+            // The edit: a shipment where there was none, an Invoice To where the job had none, a new
+            // type number, a new markup on one line.
+            svc.Sql("UPDATE tbl_job SET invoiceto = NULL WHERE jobid = {0}", job);
             TBL_Invoice inv = svc.Call(s, c => c.SelectInvoice(job));
             Assert.Equal(prefix + "00001", inv.InvNumber);
             inv.ShipmentID = 1; inv.TypeNo = "T-9"; inv.EditBy = "admin"; inv.EditDT = DateTime.Now;
@@ -106,6 +108,13 @@ namespace NorroRel.Tests
             Assert.Contains(audit, a => a.Action == "Add" && a.FieldName == "Customs Clearance Markup" && a.ChangeTo == "5.000");
             Assert.Contains(audit, a => a.Action == "Edit" && a.FieldName == "Shipment" && a.ChangeFrom == "NA" && a.ChangeTo == "Import");
             Assert.Contains(audit, a => a.Action == "Edit" && a.FieldName == "Freight Charges Markup" && a.ChangeTo == "20.000");
+            Assert.Contains(audit, a => a.Action == "Edit" && a.FieldName == "Invoice To" && a.ChangeFrom == "NA" && a.ChangeTo == name);
+
+            // The invoice put on another job: the audit names the job it was on and the new one.
+            string other = Books.Unique("JOB-");
+            var moved = new TBL_Job { JobId = Books.Job(svc, s, cust, other), JobNumber = other, InvoiceTo = cust, Invoiced = true, HasInactiveInvoice = false };
+            Assert.True(svc.Call(s, c => c.SaveInvoiceAuditTrial(inv, moved, lines)));
+            Assert.Contains(svc.Call(s, c => c.GetInvoiceAuditTrail(prefix + "00001")), a => a.FieldName == "Job Number" && a.ChangeFrom == number && a.ChangeTo == other);
             Assert.Equal(2, svc.Call(s, c => c.GetInvoiceHistoryAuditTrail(job)).Count);
             var print = svc.Call(s, c => c.GenerateInvoicePrint(new List<int> { job }, 1));
             Assert.Equal(new short?[] { 1, 2 }, print.Select(p => p.JobIncTypeID).ToArray());

@@ -53,9 +53,15 @@ namespace NorroRel.Tests
         }
     
         [Fact]
-        public void AnExpiredSessionIsRefused()
+        public void ASessionInUseStaysOpenAndAnExpiredOneIsRefused()
         {
+            // Each call slides the session's expiry on by timetolive.
             string session = svc.SignIn();
+            svc.Sql("UPDATE tbl_session SET expirytime = {0} WHERE sessionkey = {1}", System.DateTime.Now.AddSeconds(3), session);
+            svc.Call(session, c => c.GetAllBanks());
+            System.Threading.Thread.Sleep(4000);
+            svc.Call(session, c => c.GetAllBanks());
+
             svc.Sql("UPDATE tbl_session SET expirytime = {0} WHERE sessionkey = {1}", System.DateTime.Now.AddMinutes(-1), session);
             Refused(() => svc.Call(session, c => c.GetAllBanks()));
         }
