@@ -9,16 +9,14 @@ namespace NorroRel
     public partial class NorroRel : IPCFS
     {
         /// <summary>
-        /// Returns null when the job has no matching row in the join. When more than one invoice
-        /// matches, FirstOrDefault picks one without any explicit order, so which one comes back is
-        /// not fixed.
+        /// Returns null when the job has no matching row in the join.
         /// </summary>
         public JobInvoice GetInvoiceForJob(int jobid)
         {
             try
             {
                
-               var min = from j in db.TBL_Jobs 
+               var jobInvoice = from j in db.TBL_Jobs 
                           join i in db.TBL_Invoices on j.JobId equals i.InvId
                           where j.JobId == jobid 
                       select new JobInvoice
@@ -30,7 +28,7 @@ namespace NorroRel
                           InvoiceDate = Convert.ToDateTime(i.InvDate),
                           Status = Convert.ToBoolean(j.HasInactiveInvoice) 
                       };
-               return min.FirstOrDefault();
+               return jobInvoice.FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -231,7 +229,7 @@ namespace NorroRel
                         return db.TBL_JobIncomeAccounts.Where(jia => jia.Air.Equals(true) && jia.JobIncTypeID != 0)
                             .Select(jia => new JobIncomeAcc() 
                             { 
-                                JobIncTypeId = (int)jia.JobIncTypeID,
+                                JobIncTypeId = jia.JobIncTypeID,
                                 JobIncTypeDesc = jia.JobIncTypeDesc,
                                 JIncTypeDispOrder = Convert.ToInt16(jia.JIncTypeDispOrder)
                             })
@@ -242,7 +240,7 @@ namespace NorroRel
                         return db.TBL_JobIncomeAccounts.Where(jia => jia.Sea.Equals(true) && jia.JobIncTypeID != 0)
                             .Select(jia => new JobIncomeAcc()
                             {
-                                JobIncTypeId = (int)jia.JobIncTypeID,
+                                JobIncTypeId = jia.JobIncTypeID,
                                 JobIncTypeDesc = jia.JobIncTypeDesc,
                                 JIncTypeDispOrder = Convert.ToInt16(jia.JIncTypeDispOrder)
                             })
@@ -253,7 +251,7 @@ namespace NorroRel
                         return db.TBL_JobIncomeAccounts.Where(jia => jia.Exp.Equals(true) && jia.JobIncTypeID != 0)
                             .Select(jia => new JobIncomeAcc()
                             {
-                                JobIncTypeId = (int)jia.JobIncTypeID,
+                                JobIncTypeId = jia.JobIncTypeID,
                                 JobIncTypeDesc = jia.JobIncTypeDesc,
                                 JIncTypeDispOrder = Convert.ToInt16(jia.JIncTypeDispOrder)
                             })
@@ -264,7 +262,7 @@ namespace NorroRel
                         return db.TBL_JobIncomeAccounts.Where(jia => jia.Land.Equals(true) && jia.JobIncTypeID != 0)
                             .Select(jia => new JobIncomeAcc()
                             {
-                                JobIncTypeId = (int)jia.JobIncTypeID,
+                                JobIncTypeId = jia.JobIncTypeID,
                                 JobIncTypeDesc = jia.JobIncTypeDesc,
                                 JIncTypeDispOrder = Convert.ToInt16(jia.JIncTypeDispOrder)
                             })

@@ -34,10 +34,10 @@ namespace NorroRel
                                    "Number", "Inv_type", "Type_no", "Arrival_on", "Delivery_on", "Add_by", "Add_date", "Edit_by", "Edit_date","InvId"
                                    };
 
-                // The list must hold at least 28 entries: 0 to 7 parse as dates, 8 to 11 and 27
-                // pass as text, 12 to 26 parse as integers. A null list throws
-                // NullReferenceException, and a short list or unparseable entry throws, all turned
-                // into a fault.
+                // A non-null list must hold at least 28 entries: 0 to 7 parse as dates, 8 to 11
+                // and 27 pass as text, 12 to 26 parse as integers; a short list or unparseable
+                // entry throws, turned into a fault. A null list runs the search with every filter
+                // at its default (dates DateTime.MinValue, integers 0, text null).
                 List<sp_GetInvoiceSearchDetailsResult> results = db.sp_GetInvoiceSearchDetails(Convert.ToDateTime(obj?[0])
                     , Convert.ToDateTime(obj?[1]), Convert.ToDateTime(obj?[2]), Convert.ToDateTime(obj?[3]),
                         Convert.ToDateTime(obj?[4]), Convert.ToDateTime(obj?[5]),
@@ -103,14 +103,14 @@ namespace NorroRel
                 // itself, so "AB" does not count "ABC" invoices. The InvId 26867 row is always
                 // left out of this lookup.
                 string refNo = db.TBL_Invoices.Where(m => m.InvPrefix == code && m.InvId != 26867).OrderByDescending(m => m.InvNumber).Select(m => m.InvRef).FirstOrDefault();
-                int inv = 1;
+                int nextRef = 1;
                 // InvRef must hold digits only; "00041" gives 42, while any non-numeric text
                 // throws FormatException and is returned as a fault. When no row matches, the
                 // sequence starts at 1.
                 if (!string.IsNullOrWhiteSpace(refNo))
-                    inv = Convert.ToInt32((refNo)) + 1;
+                    nextRef = Convert.ToInt32(refNo) + 1;
 
-                return inv;
+                return nextRef;
             }
             catch (Exception ex)
             {
@@ -124,11 +124,11 @@ namespace NorroRel
                 // Same rule as GetInvReference, applied to proforma invoices; the two sequences
                 // are counted separately.
                 string refNo = db.TBL_ProformaInvoices.Where(m => m.InvPrefix == code && m.InvId != 26867).OrderByDescending(m => m.InvNumber).Select(m => m.InvRef).FirstOrDefault();
-                int inv = 1;
+                int nextRef = 1;
                 if (!string.IsNullOrWhiteSpace(refNo))
-                    inv = Convert.ToInt32((refNo)) + 1;
+                    nextRef = Convert.ToInt32(refNo) + 1;
 
-                return inv;
+                return nextRef;
             }
             catch (Exception ex)
             {
@@ -151,43 +151,43 @@ namespace NorroRel
         {
             try
             {
-                DataTable dt = new DataTable();
-                dt.Columns.Add("InvDate", typeof(DateTime));
-                dt.Columns.Add("InvTypeID", typeof(int));
-                dt.Columns.Add("TypeNo", typeof(string));
-                dt.Columns.Add("IsActive", typeof(bool));
-                dt.Columns.Add("Remarks", typeof(string));
-                dt.Columns.Add("AddDT", typeof(DateTime));
-                dt.Columns.Add("InvAddByID", typeof(int));
-                dt.Columns.Add("EditDT", typeof(DateTime));
-                dt.Columns.Add("InvEditByID", typeof(int));
-                dt.Columns.Add("InvId", typeof(int));
-                dt.Columns.Add("InvMarkup", typeof(decimal));
-                dt.Columns.Add("InvPrefix", typeof(string));
-                dt.Columns.Add("InvRef", typeof(string));
-                dt.Columns.Add("AddBy", typeof(string));
-                dt.Columns.Add("EditBy", typeof(string));
-                dt.Columns.Add("InvTypeDesc", typeof(string));
-                dt.Columns.Add("IsTemporary", typeof(bool));
-                dt.Columns.Add("ShipmentID", typeof(int));
+                DataTable invoiceTable = new DataTable();
+                invoiceTable.Columns.Add("InvDate", typeof(DateTime));
+                invoiceTable.Columns.Add("InvTypeID", typeof(int));
+                invoiceTable.Columns.Add("TypeNo", typeof(string));
+                invoiceTable.Columns.Add("IsActive", typeof(bool));
+                invoiceTable.Columns.Add("Remarks", typeof(string));
+                invoiceTable.Columns.Add("AddDT", typeof(DateTime));
+                invoiceTable.Columns.Add("InvAddByID", typeof(int));
+                invoiceTable.Columns.Add("EditDT", typeof(DateTime));
+                invoiceTable.Columns.Add("InvEditByID", typeof(int));
+                invoiceTable.Columns.Add("InvId", typeof(int));
+                invoiceTable.Columns.Add("InvMarkup", typeof(decimal));
+                invoiceTable.Columns.Add("InvPrefix", typeof(string));
+                invoiceTable.Columns.Add("InvRef", typeof(string));
+                invoiceTable.Columns.Add("AddBy", typeof(string));
+                invoiceTable.Columns.Add("EditBy", typeof(string));
+                invoiceTable.Columns.Add("InvTypeDesc", typeof(string));
+                invoiceTable.Columns.Add("IsTemporary", typeof(bool));
+                invoiceTable.Columns.Add("ShipmentID", typeof(int));
                 
                 // A null inv leaves the invoice table empty, but the detail loop below still reads
                 // inv.InvId and would throw for any detail line.
                 if (inv != null)
                 {
-                    dt.Rows.Add(inv.InvDate, inv.InvTypeID, inv.TypeNo, inv.IsActive, inv.Remarks, inv.AddDT, inv.InvAddByID, inv.EditDT,
+                    invoiceTable.Rows.Add(inv.InvDate, inv.InvTypeID, inv.TypeNo, inv.IsActive, inv.Remarks, inv.AddDT, inv.InvAddByID, inv.EditDT,
                         inv.InvEditByID, inv.InvId, inv.InvMarkup, inv.InvPrefix, inv.InvRef, inv.AddBy, inv.EditBy, inv.InvTypeDesc, inv.IsTemporary,inv.ShipmentID);
                 }
 
-                DataTable dt3 = new DataTable();
-                dt3.Columns.Add("JobIncTypeID", typeof(int));
-                dt3.Columns.Add("InvNarration", typeof(string));
-                dt3.Columns.Add("InvMarkup", typeof(decimal));
-                dt3.Columns.Add("InvAmount", typeof(decimal));
-                dt3.Columns.Add("InvID", typeof(int));
-                dt3.Columns.Add("VAT%", typeof(double));
-                dt3.Columns.Add("VATAmount", typeof(double));
-                dt3.Columns.Add("InvAmtIncVAT", typeof(double));
+                DataTable detailTable = new DataTable();
+                detailTable.Columns.Add("JobIncTypeID", typeof(int));
+                detailTable.Columns.Add("InvNarration", typeof(string));
+                detailTable.Columns.Add("InvMarkup", typeof(decimal));
+                detailTable.Columns.Add("InvAmount", typeof(decimal));
+                detailTable.Columns.Add("InvID", typeof(int));
+                detailTable.Columns.Add("VAT%", typeof(double));
+                detailTable.Columns.Add("VATAmount", typeof(double));
+                detailTable.Columns.Add("InvAmtIncVAT", typeof(double));
                 // idetails must not be null; Count() on a null list throws before anything is
                 // sent.
                 if (idetails.Count() > 0)
@@ -198,27 +198,27 @@ namespace NorroRel
                     {
                         // Every detail line takes the invoice's InvId rather than its own, tying
                         // all lines to the invoice being saved.
-                        dt3.Rows.Add(idetail.JobIncTypeID, idetail.InvNarration, idetail.InvMarkup, idetail.InvAmount, inv.InvId,
+                        detailTable.Rows.Add(idetail.JobIncTypeID, idetail.InvNarration, idetail.InvMarkup, idetail.InvAmount, inv.InvId,
                             idetail.VAT_, idetail.VATAmount, idetail.InvAmtIncVAT);
 
                     }
                 }
 
-                DataTable dt4 = new DataTable();
-                dt4.Columns.Add("InvoiceTo", typeof(int));
-                dt4.Columns.Add("CarrierID", typeof(int));
-                dt4.Columns.Add("CarrierDesc", typeof(string));
-                dt4.Columns.Add("ArrivalDate", typeof(DateTime));
-                dt4.Columns.Add("DeliveryDate", typeof(DateTime));
-                dt4.Columns.Add("TransporterName", typeof(string));
-                dt4.Columns.Add("HasInactiveInvoice", typeof(bool));
-                dt4.Columns.Add("Invoiced", typeof(bool));
-                dt4.Columns.Add("JobId", typeof(int));
-                if (dt4 != null)
+                DataTable jobTable = new DataTable();
+                jobTable.Columns.Add("InvoiceTo", typeof(int));
+                jobTable.Columns.Add("CarrierID", typeof(int));
+                jobTable.Columns.Add("CarrierDesc", typeof(string));
+                jobTable.Columns.Add("ArrivalDate", typeof(DateTime));
+                jobTable.Columns.Add("DeliveryDate", typeof(DateTime));
+                jobTable.Columns.Add("TransporterName", typeof(string));
+                jobTable.Columns.Add("HasInactiveInvoice", typeof(bool));
+                jobTable.Columns.Add("Invoiced", typeof(bool));
+                jobTable.Columns.Add("JobId", typeof(int));
+                if (jobTable != null)
                 {
-                    // dt4 is never null at this point, so one job row is always added and job must
-                    // not be null.
-                    dt4.Rows.Add(job.InvoiceTo, job.CarrierID, job.CarrierDesc, job.ArrivalDate, job.DeliveryDate, job.TransporterName, job.HasInactiveInvoice, job.Invoiced, job.JobId);
+                    // jobTable is never null at this point, so one job row is always added and job
+                    // must not be null.
+                    jobTable.Rows.Add(job.InvoiceTo, job.CarrierID, job.CarrierDesc, job.ArrivalDate, job.DeliveryDate, job.TransporterName, job.HasInactiveInvoice, job.Invoiced, job.JobId);
                 }
                 string connection = ConfigurationManager.ConnectionStrings["TELSATORConnectionString"].ConnectionString;
                 using (SqlConnection conn = new SqlConnection(connection))
@@ -228,10 +228,10 @@ namespace NorroRel
                     // Each structured parameter is matched to its table type by column position,
                     // so the order of the Columns.Add calls above must match the table type
                     // definitions in the database, not just the names.
-                    command.Parameters.Add("@Invoice", SqlDbType.Structured).Value = dt;
-                    command.Parameters.Add("@InvoiceDetails", SqlDbType.Structured).Value = dt3;
+                    command.Parameters.Add("@Invoice", SqlDbType.Structured).Value = invoiceTable;
+                    command.Parameters.Add("@InvoiceDetails", SqlDbType.Structured).Value = detailTable;
 
-                    command.Parameters.Add("@JobData", SqlDbType.Structured).Value = dt4;
+                    command.Parameters.Add("@JobData", SqlDbType.Structured).Value = jobTable;
                     conn.Open();
                     // ExecuteScalar returns the first column of the first row as object; the cast
                     // to int throws if the procedure returns no row, a NULL or a non-int type, and

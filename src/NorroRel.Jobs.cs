@@ -31,8 +31,7 @@ namespace NorroRel
                 // Every method wraps any failure in a typed FaultException carrying the message
                 // and stack trace, so WCF clients receive a declared fault rather than a generic
                 // one. The stack trace goes out to the caller.
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
 
             return accountList;
@@ -46,15 +45,12 @@ namespace NorroRel
                 // filter used for the account lists. DateTo is parsed with the server's current
                 // culture, and text that doesn't parse becomes a fault. A null string converts to
                 // DateTime.MinValue rather than failing.
-                var outStmt = db.sp_OutStandingStmtSummarized(0, 2, Convert.ToDateTime(DateTo)).ToList();
-
-                return outStmt;
+                return db.sp_OutStandingStmtSummarized(0, 2, Convert.ToDateTime(DateTo)).ToList();
                 
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
         }
 
@@ -64,15 +60,12 @@ namespace NorroRel
             {
                 // Both dates are parsed with the server culture, like the summary. The trailing
                 // zeros are passed unchanged to the procedure.
-                var outStmt = db.sp_GetAllOutStandingStmtDetailed(0, 2, Convert.ToDateTime(DateFrom), Convert.ToDateTime(DateTo), 0, 0, 0).ToList();
-
-                return outStmt;
+                return db.sp_GetAllOutStandingStmtDetailed(0, 2, Convert.ToDateTime(DateFrom), Convert.ToDateTime(DateTo), 0, 0, 0).ToList();
 
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
         }
 
@@ -95,8 +88,7 @@ namespace NorroRel
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
 
             return customerList;
@@ -111,15 +103,13 @@ namespace NorroRel
                                orderby tc.CountryName
                                select new Country
                                {
-                                   // The cast throws if the stored CountryID doesn't fit an int.
-                                   CountryID = (int)tc.CountryID,
+                                   CountryID = tc.CountryID,
                                    CountryName = tc.CountryName
                                }).ToList();
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
 
             return countryList;
@@ -136,8 +126,7 @@ namespace NorroRel
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
 
             return jobId;
@@ -154,8 +143,7 @@ namespace NorroRel
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
 
             return job;
@@ -172,8 +160,7 @@ namespace NorroRel
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
 
             return jobDoc;
@@ -200,8 +187,7 @@ namespace NorroRel
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
 
             return jr;
@@ -216,8 +202,7 @@ namespace NorroRel
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
 
             return _docDetail;
@@ -227,13 +212,11 @@ namespace NorroRel
         {
             try
             {
-                var list = db.sp_GetJobDetailByJobId(id).ToList();
-                return list;
+                return db.sp_GetJobDetailByJobId(id).ToList();
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
         }
 
@@ -243,13 +226,11 @@ namespace NorroRel
             {
                 // The number is handed to the procedure as given, and the procedure decides what
                 // counts as a duplicate.
-                var list = db.sp_GetDuplicateJobDocDetails(num).ToList();
-                return list;
+                return db.sp_GetDuplicateJobDocDetails(num).ToList();
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
         }
 
@@ -272,8 +253,7 @@ namespace NorroRel
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
         }
 
@@ -296,8 +276,7 @@ namespace NorroRel
             }
             catch (Exception ex)
             {
-                FaultException<MyFaultException> fault = new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
-                throw fault;
+                throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
         }
     }

@@ -12,22 +12,22 @@ namespace NorroRel
         {
             try
             {
-                List<TBL_AuditTrail> audIT = new List<TBL_AuditTrail>();
+                List<TBL_AuditTrail> auditTrails = new List<TBL_AuditTrail>();
                 var rcpt = db.TBL_Receipts.Where(m => m.RvId.Equals(r.RvId)).FirstOrDefault();
-                TBL_ReceiptBy rc = db.TBL_ReceiptBies.Where(m => m.RByID.Equals(r.RByID)).FirstOrDefault();
-                var Nr_ReceivedIn = db.TBL_Accounts.Where(m => m.GenInfoId.Equals(r.GenInfoId_RvAccount)).FirstOrDefault();
-                var accountTypeNew = db.TBL_AccountTypes.Where(m => m.TypeId.Equals(Nr_ReceivedIn.TypeId)).FirstOrDefault();
+                TBL_ReceiptBy receivedByNew = db.TBL_ReceiptBies.Where(m => m.RByID.Equals(r.RByID)).FirstOrDefault();
+                var receivedInNew = db.TBL_Accounts.Where(m => m.GenInfoId.Equals(r.GenInfoId_RvAccount)).FirstOrDefault();
+                var accountTypeNew = db.TBL_AccountTypes.Where(m => m.TypeId.Equals(receivedInNew.TypeId)).FirstOrDefault();
 
                     if (rcpt != null)
                     {
-                        var Ocurr_ReceivedIn = db.TBL_Accounts.Where(m => m.GenInfoId.Equals(rcpt.GenInfoId_RvAccount)).FirstOrDefault();
-                        var accountTypeOld = db.TBL_AccountTypes.Where(m => m.TypeId.Equals(Ocurr_ReceivedIn.TypeId)).FirstOrDefault();
+                        var receivedInOld = db.TBL_Accounts.Where(m => m.GenInfoId.Equals(rcpt.GenInfoId_RvAccount)).FirstOrDefault();
+                        var accountTypeOld = db.TBL_AccountTypes.Where(m => m.TypeId.Equals(receivedInOld.TypeId)).FirstOrDefault();
                         if (rcpt.RByID != r.RByID)
                         {
-                            var receivedByOcurr = db.TBL_ReceiptBies.Where(m => m.RByID.Equals(rcpt.RByID)).FirstOrDefault();
+                            var receivedByOld = db.TBL_ReceiptBies.Where(m => m.RByID.Equals(rcpt.RByID)).FirstOrDefault();
 
 
-                            audIT.Add(
+                            auditTrails.Add(
                                 new TBL_AuditTrail()
                                 {
 
@@ -39,15 +39,15 @@ namespace NorroRel
                                     Action = "Edit",
                                     ActionDate = System.DateTime.Now,
                                     FieldName = "Rec By",
-                                    ChangeFrom = (string.IsNullOrEmpty(receivedByOcurr.RByDesc) ? "NA" : receivedByOcurr.RByDesc),
-                                    ChangeTo = (string.IsNullOrEmpty(rc.RByDesc) ? "NA" : rc.RByDesc),
+                                    ChangeFrom = (string.IsNullOrEmpty(receivedByOld.RByDesc) ? "NA" : receivedByOld.RByDesc),
+                                    ChangeTo = (string.IsNullOrEmpty(receivedByNew.RByDesc) ? "NA" : receivedByNew.RByDesc),
                                     ChangeBy = r.EditBy
                                 });
                         }
                         if (rcpt.RVDate != r.RVDate)
                         {
 
-                            audIT.Add(
+                            auditTrails.Add(
                                 new TBL_AuditTrail()
                                 {
 
@@ -68,7 +68,7 @@ namespace NorroRel
                         {
                             var accountOld = db.TBL_Accounts.Where(x => x.GenInfoId.Equals(rcpt.GenInfoId_RvInvoiceTo)).FirstOrDefault();
                             var accountNew = db.TBL_Accounts.Where(x => x.GenInfoId.Equals(r.GenInfoId_RvInvoiceTo)).FirstOrDefault();
-                            audIT.Add(
+                            auditTrails.Add(
                             new TBL_AuditTrail()
                             {
 
@@ -90,7 +90,7 @@ namespace NorroRel
                         {
                             var accountOld = db.TBL_Accounts.Where(x => x.GenInfoId.Equals(rcpt.GenInfoId_RvAccount)).FirstOrDefault();
                             var accountNew = db.TBL_Accounts.Where(x => x.GenInfoId.Equals(r.GenInfoId_RvAccount)).FirstOrDefault();
-                            audIT.Add(
+                            auditTrails.Add(
                             new TBL_AuditTrail()
                             {
 
@@ -107,11 +107,11 @@ namespace NorroRel
                                 ChangeBy = r.EditBy
                             });
                         }
-                        if (Ocurr_ReceivedIn.TypeId != Nr_ReceivedIn.TypeId)
+                        if (receivedInOld.TypeId != receivedInNew.TypeId)
                         {
-                            var receivedByOcurr = db.TBL_AccountTypes.Where(x => x.TypeId.Equals(accountTypeOld.TypeId)).FirstOrDefault();
-                            var receivedByNew = db.TBL_AccountTypes.Where(x => x.TypeId.Equals(accountTypeNew.TypeId)).FirstOrDefault();
-                            audIT.Add(
+                            var receiptModeOld = db.TBL_AccountTypes.Where(x => x.TypeId.Equals(accountTypeOld.TypeId)).FirstOrDefault();
+                            var receiptModeNew = db.TBL_AccountTypes.Where(x => x.TypeId.Equals(accountTypeNew.TypeId)).FirstOrDefault();
+                            auditTrails.Add(
                                 new TBL_AuditTrail()
                                 {
 
@@ -123,14 +123,14 @@ namespace NorroRel
                                     Action = "Edit",
                                     ActionDate = System.DateTime.Now,
                                     FieldName = "Rec Mode",
-                                    ChangeFrom = string.IsNullOrEmpty(receivedByOcurr.TypeName) ? "NA" : receivedByOcurr.TypeName,
-                                    ChangeTo = string.IsNullOrEmpty(receivedByNew.TypeName) ? "NA" : receivedByNew.TypeName,
+                                    ChangeFrom = string.IsNullOrEmpty(receiptModeOld.TypeName) ? "NA" : receiptModeOld.TypeName,
+                                    ChangeTo = string.IsNullOrEmpty(receiptModeNew.TypeName) ? "NA" : receiptModeNew.TypeName,
                                     ChangeBy = r.EditBy
                                 });
                         }
                         if (rcpt.Amount != r.Amount)
                         {
-                            audIT.Add(
+                            auditTrails.Add(
                             new TBL_AuditTrail()
                             {
 
@@ -150,7 +150,7 @@ namespace NorroRel
                         if (rcpt.ChequeNo != r.ChequeNo)
                         {
 
-                            audIT.Add(
+                            auditTrails.Add(
                                 new TBL_AuditTrail()
                                 {
 
@@ -170,7 +170,7 @@ namespace NorroRel
                         if (rcpt.ChequeDate != r.ChequeDate)
                         {
 
-                            audIT.Add(
+                            auditTrails.Add(
                                     new TBL_AuditTrail()
                                     {
 
@@ -190,7 +190,7 @@ namespace NorroRel
                         if (rcpt.Bank != r.Bank)
                         {
 
-                            audIT.Add(
+                            auditTrails.Add(
                                     new TBL_AuditTrail()
                                     {
 
@@ -209,7 +209,7 @@ namespace NorroRel
                         }
                         if (rcpt.IsTransfer != r.IsTransfer)
                         {
-                            audIT.Add(
+                            auditTrails.Add(
                             new TBL_AuditTrail()
                             {
 
@@ -228,7 +228,7 @@ namespace NorroRel
                         }
                         if (rcpt.IsCancelled != r.IsCancelled)
                         {
-                            audIT.Add(
+                            auditTrails.Add(
                                     new TBL_AuditTrail()
                                     {
 
@@ -248,7 +248,7 @@ namespace NorroRel
                         if (rcpt.Remarks != r.Remarks)
                         {
 
-                            audIT.Add(
+                            auditTrails.Add(
                                     new TBL_AuditTrail()
                                     {
 
@@ -267,7 +267,7 @@ namespace NorroRel
                         }
                     }
 
-                db.TBL_AuditTrails.InsertAllOnSubmit(audIT);
+                db.TBL_AuditTrails.InsertAllOnSubmit(auditTrails);
                 db.SubmitChanges();
                 return true;
             }
@@ -286,8 +286,7 @@ namespace NorroRel
         {
             try
             {
-                List<TBL_AuditTrail> auditTrailObj = db.TBL_AuditTrails.Where(x => x.PrimaryKey == PrimaryKey && x.ScreenName == "Receipt").OrderByDescending(x => x.ActionDate).ToList();
-                return auditTrailObj;
+                return db.TBL_AuditTrails.Where(x => x.PrimaryKey == PrimaryKey && x.ScreenName == "Receipt").OrderByDescending(x => x.ActionDate).ToList();
             }
             catch (Exception ex)
             {
@@ -302,8 +301,7 @@ namespace NorroRel
         {
             try
             {
-                List<TBL_AuditTrail> auditTrailObj = db.TBL_AuditTrails.Where(x => x.SubKey1 == Subkey1 && x.ScreenName == "Payment").OrderByDescending(x => x.ActionDate).ToList();
-                return auditTrailObj;
+                return db.TBL_AuditTrails.Where(x => x.SubKey1 == Subkey1 && x.ScreenName == "Payment").OrderByDescending(x => x.ActionDate).ToList();
             }
             catch (Exception ex)
             {
@@ -318,9 +316,7 @@ namespace NorroRel
         {
             try
             {
-                var aa = db.sp_GetAccountSearchDetails(obj?[0], Convert.ToInt32(obj?[1]), Convert.ToInt32(obj?[2])).ToList();
-
-                return aa;
+                return db.sp_GetAccountSearchDetails(obj?[0], Convert.ToInt32(obj?[1]), Convert.ToInt32(obj?[2])).ToList();
             }
             catch (Exception ex)
             {
@@ -336,9 +332,7 @@ namespace NorroRel
         {
             try
             {
-                TBL_Account result = db.TBL_Accounts.Where(m => m.GenInfoId.Equals(id)).FirstOrDefault();
-
-                return result;
+                return db.TBL_Accounts.Where(m => m.GenInfoId.Equals(id)).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -353,8 +347,7 @@ namespace NorroRel
         {
             try
             {
-                var obj = db.TBL_AccountContactNmbrs.Where(m => m.GenInfoId.Equals(id)).ToList();
-                return obj;
+                return db.TBL_AccountContactNmbrs.Where(m => m.GenInfoId.Equals(id)).ToList();
             }
             catch (Exception ex)
             {
@@ -370,7 +363,7 @@ namespace NorroRel
         {
             try
             {
-                var aa = db.sp_GetJobSearchDetails(
+                var results = db.sp_GetJobSearchDetails(
                                             Convert.ToDateTime(obj?[0]),
                                             Convert.ToDateTime(obj?[1]),
                                             obj?[2],
@@ -395,7 +388,7 @@ namespace NorroRel
                                             obj?[21]
                                             ).ToList();
                 string[] arrColumnNames = new string[] { "Inactive", "Job_date", "Job_type", "JobLocation", "Job_ref", "Invoice_date", "Invoice_ref", "Customer", "Storage_location", "Cargo_type", "Number", "Package", "Shipment", "Origin", "Destination", "Invoiced", "Add_by", "Add_date", "Edit_by", "Edit_date", "JobId" };
-                DataTable dt = CompressedBinaryConverterData.ToDataTable<sp_GetJobSearchDetailsResult>(arrColumnNames,aa);
+                DataTable dt = CompressedBinaryConverterData.ToDataTable(arrColumnNames, results);
 
                 return CompressedBinaryConverterData.ToByteArray(dt);
             }

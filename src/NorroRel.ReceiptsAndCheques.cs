@@ -13,10 +13,10 @@ namespace NorroRel
 
         public List<Account> SelectAccounts(int typeid)
         {
-            List<Account> b;
+            List<Account> accounts;
             try
             {
-                b = (from a in db.TBL_Accounts
+                accounts = (from a in db.TBL_Accounts
                            where a.TypeId.Equals(typeid) || a.GenInfoId.Equals(0)
                            orderby a.FirstName
                            select new Account
@@ -32,7 +32,7 @@ namespace NorroRel
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return b;
+            return accounts;
         }
         //=========================|| ACCOUNT ||============================//
 
@@ -40,38 +40,38 @@ namespace NorroRel
 
         public int GetRcptReference(string code)
         {
-            int a;
+            int nextRef;
             try
             {
                 var lastRef = (from m in db.TBL_Receipts where m.RvRefPrefix == code 
                                    orderby m.RvId descending select m.RvRefSuffix).FirstOrDefault();
                 
-                a = 1;
+                nextRef = 1;
 
                 if (!string.IsNullOrWhiteSpace(lastRef))
                 {
-                    a = Convert.ToInt32(lastRef) + 1;
+                    nextRef = Convert.ToInt32(lastRef) + 1;
                 }
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return nextRef;
         }
 
         public List<string> GetBOC()
         {
-            List<string> b;
+            List<string> banks;
             try
             {
-                b = (from m in db.TBL_Receipts orderby m.Bank select m.Bank).Distinct().ToList();
+                banks = (from m in db.TBL_Receipts orderby m.Bank select m.Bank).Distinct().ToList();
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return b;
+            return banks;
         }
         public List<sp_GetPendingJobsDetailsResult> GetPendingJobs(int id)
         {
@@ -120,31 +120,31 @@ namespace NorroRel
         }
         public TBL_Receipt SelectReceipt(int id)
         {
-            TBL_Receipt a;
+            TBL_Receipt receipt;
             try
             {
-                a = (from m in db.TBL_Receipts where m.RvId.Equals(id) select m).FirstOrDefault();
+                receipt = (from m in db.TBL_Receipts where m.RvId.Equals(id) select m).FirstOrDefault();
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return receipt;
         }
         public List<Account> GetAccountFromJob()
         {
             try
             {
-                var getAccount = db.sp_GetAccountFromJob().ToList();
-                var a = new List<Account>();
-                foreach (var m in getAccount)
+                var rows = db.sp_GetAccountFromJob().ToList();
+                var accounts = new List<Account>();
+                foreach (var m in rows)
                 {
-                    var b = new Account();
-                    b.GenInfoId = m.GenInfoId;
-                    b.CustomerName = m.Customer;
-                    a.Add(b);
+                    var account = new Account();
+                    account.GenInfoId = m.GenInfoId;
+                    account.CustomerName = m.Customer;
+                    accounts.Add(account);
                 }
-                return a;
+                return accounts;
             }
             catch (Exception ex)
             {
@@ -155,16 +155,16 @@ namespace NorroRel
         {
             try
             {
-                var getAccount = db.sp_GetAccountFromInvoice().ToList();
-                var a = new List<Account>();
-                foreach (var m in getAccount)
+                var rows = db.sp_GetAccountFromInvoice().ToList();
+                var accounts = new List<Account>();
+                foreach (var m in rows)
                 {
-                    var b = new Account();
-                    b.GenInfoId = m.GenInfoId;
-                    b.CustomerName = m.Customer;
-                    a.Add(b);
+                    var account = new Account();
+                    account.GenInfoId = m.GenInfoId;
+                    account.CustomerName = m.Customer;
+                    accounts.Add(account);
                 }
-                return a;
+                return accounts;
             }
             catch (Exception ex)
             {
@@ -175,16 +175,16 @@ namespace NorroRel
         {
             try
             {
-                var getAccount = db.sp_GetAccountFromJobNInvoice().ToList();
-                var a = new List<Account>();
-                foreach (var m in getAccount)
+                var rows = db.sp_GetAccountFromJobNInvoice().ToList();
+                var accounts = new List<Account>();
+                foreach (var m in rows)
                 {
-                    var b = new Account();
-                    b.GenInfoId = m.GenInfoId;
-                    b.CustomerName = m.Customer;
-                    a.Add(b);
+                    var account = new Account();
+                    account.GenInfoId = m.GenInfoId;
+                    account.CustomerName = m.Customer;
+                    accounts.Add(account);
                 }
-                return a;
+                return accounts;
             }
             catch (Exception ex)
             {
@@ -193,34 +193,34 @@ namespace NorroRel
         }
         public string GetBankAbbrieviation(int id)
         {
-            string a;
+            string bankAbbr;
             try
             {
-                a = (from m in db.TBL_Banks where m.BankId.Equals(id) select m.BankAbbr).FirstOrDefault();
+                bankAbbr = (from m in db.TBL_Banks where m.BankId.Equals(id) select m.BankAbbr).FirstOrDefault();
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return bankAbbr;
         }
         public int GetReceiptId()
         {
-            int a;
+            int nextId;
             try
             {
-                a = (db.TBL_Receipts.Max(m => (int?)m.RvId) ?? 0) + 1;
+                nextId = (db.TBL_Receipts.Max(m => (int?)m.RvId) ?? 0) + 1;
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return nextId;
         }
 
         public bool SaveReceipt(TBL_Receipt r, List<TBL_ReceiptDetail> rdetail)
         {
-            bool a;
+            bool saved;
             try
             {
                 var receipt = (from m in db.TBL_Receipts where m.RvId.Equals(r.RvId) select m).FirstOrDefault();
@@ -232,13 +232,12 @@ namespace NorroRel
                     db.SubmitChanges();
                     if (rdetail.Count() > 0)
                     {
-                        foreach (var d in rdetail)
+                        foreach (var rd in rdetail)
                         {
-                            var rd = d;
                             db.sp_SaveReceiptDetails(r.RvId, rd.JobId, rd.Amount, rd.Discount, rd.Loss, rd.IsCancelled, rd.IsInvoiced, rd.AddBy, rd.AddDt, null, null);
                         }
                     }
-                    a = true;
+                    saved = true;
                     scope.Complete();
                 }
                 else
@@ -264,14 +263,13 @@ namespace NorroRel
                     db.sp_DeleteReceiptDetails(r.RvId);
                     if (rdetail.Count() > 0)
                     {
-                        foreach (var d in rdetail)
+                        foreach (var rd in rdetail)
                         {
-                            var rd = d;
                             var old = oldDetails.Where(m => m.JobId == rd.JobId).FirstOrDefault();
                             db.sp_SaveReceiptDetails(r.RvId, rd.JobId, rd.Amount, rd.Discount, rd.Loss, rd.IsCancelled, rd.IsInvoiced, old?.AddBy, old?.AddDt, rd.EditBy, rd.EditDt);
                         }
                     }
-                    a = true;
+                    saved = true;
                     scope.Complete();
                 }
             }
@@ -279,7 +277,7 @@ namespace NorroRel
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return saved;
         }
 
         public byte[] GetReceiptSearchDetails(List<string> obj = null)
@@ -296,8 +294,7 @@ namespace NorroRel
                     "Edit_by", "Edit_date" };
                 var dt = headers.ToDataTable(rcvDetail);
 
-                var abc = dt.ToByteArray();
-                return abc;
+                return dt.ToByteArray();
             }
             catch (Exception ex)
             {
@@ -320,29 +317,29 @@ namespace NorroRel
         //=====================|| CANCELLED CHEQUE ||=================//
         public int GetCancelChequeId()
         {
-            int a;
+            int nextId;
             try
             {
-                a = (db.TBL_CancelledCheques.Max(m => (int?)m.CancelChequeId) ?? 0) + 1;
+                nextId = (db.TBL_CancelledCheques.Max(m => (int?)m.CancelChequeId) ?? 0) + 1;
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return nextId;
         }
         public int GetCancelChequeRowId()
         {
-            int a;
+            int nextRowId;
             try
             {
-                a = (db.TBL_CancelledCheques.Max(m => (int?)m.Row_Id) ?? 0) + 1;
+                nextRowId = (db.TBL_CancelledCheques.Max(m => (int?)m.Row_Id) ?? 0) + 1;
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return nextRowId;
         }
 
         public int CheckUsedCheque(int chqNumber, int GenInfoId)
@@ -361,7 +358,7 @@ namespace NorroRel
 
         public bool ValidateDuplicateChequeNumber(string chqNumber, int bankid, int? id)
         {
-            bool a;
+            bool exists;
             try
             {
                 id = id != null ? id : 0;
@@ -370,58 +367,58 @@ namespace NorroRel
                             where m.ChequeNo.Trim().Equals(chqNumber.Trim()) && m.CancelChequeId != id
                             && m.GenInfoId.Equals(bankid)
                             select m).FirstOrDefault();
-                a = data != null ? true : false;
+                exists = data != null ? true : false;
 
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return exists;
         }
         public bool SaveCancelledCheque(TBL_CancelledCheque chq)
         {
-            bool a;
+            bool saved;
             try
             {
-                var cancelldateCheque = (from m in db.TBL_CancelledCheques where m.CancelChequeId.Equals(chq.CancelChequeId) select m).FirstOrDefault();
-                if (cancelldateCheque == null)
+                var cancelledCheque = (from m in db.TBL_CancelledCheques where m.CancelChequeId.Equals(chq.CancelChequeId) select m).FirstOrDefault();
+                if (cancelledCheque == null)
                 {
                     db.TBL_CancelledCheques.InsertOnSubmit(chq);
                     db.SubmitChanges();
-                    a = true;
+                    saved = true;
                 }
                 else
                 {
-                    cancelldateCheque.GenInfoId = chq.GenInfoId;
-                    cancelldateCheque.ChequeNo = chq.ChequeNo;
-                    cancelldateCheque.CancelDt = chq.CancelDt;
-                    cancelldateCheque.Remarks = chq.Remarks;
-                    cancelldateCheque.EditBy = chq.EditBy;
-                    cancelldateCheque.EditDt = chq.EditDt;
+                    cancelledCheque.GenInfoId = chq.GenInfoId;
+                    cancelledCheque.ChequeNo = chq.ChequeNo;
+                    cancelledCheque.CancelDt = chq.CancelDt;
+                    cancelledCheque.Remarks = chq.Remarks;
+                    cancelledCheque.EditBy = chq.EditBy;
+                    cancelledCheque.EditDt = chq.EditDt;
                     db.SubmitChanges();
-                    a = true;
+                    saved = true;
                 }                
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return saved;
         }
 
         public TBL_CancelledCheque SelectCancelledCheque(int id)
         {
-            TBL_CancelledCheque a;
+            TBL_CancelledCheque cancelledCheque;
             try
             {
-                a = (from m in db.TBL_CancelledCheques where m.CancelChequeId.Equals(id) select m).FirstOrDefault();
+                cancelledCheque = (from m in db.TBL_CancelledCheques where m.CancelChequeId.Equals(id) select m).FirstOrDefault();
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return cancelledCheque;
         }
 
         public List<sp_GetCancelledChequeSearchResult> GetChequeSearchDetails(List<string> obj = null)
@@ -439,55 +436,55 @@ namespace NorroRel
         //=======================|| EMPLOYEE ||=======================//
         public TBL_Employee SelectEmployee(int id)
         {
-            TBL_Employee a;
+            TBL_Employee employee;
             try
             {
-                a = (from m in db.TBL_Employees where m.EmployeeId.Equals(id) select m).FirstOrDefault();
+                employee = (from m in db.TBL_Employees where m.EmployeeId.Equals(id) select m).FirstOrDefault();
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return employee;
         }
         public List<TBL_Employee_Bank> SelectEmployeeBank(int id)
         {
-            List<TBL_Employee_Bank> a;
+            List<TBL_Employee_Bank> employeeBanks;
             try
             {
-                a = (from m in db.TBL_Employee_Banks where m.EmployeeId.Equals(id) select m).ToList();
+                employeeBanks = (from m in db.TBL_Employee_Banks where m.EmployeeId.Equals(id) select m).ToList();
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return employeeBanks;
         }
         public List<TBL_Employee_Passport> SelectEmployeePassport(int id)
         {
-            List<TBL_Employee_Passport> a;
+            List<TBL_Employee_Passport> passports;
             try
             {
-                a = (from m in db.TBL_Employee_Passports where m.EmployeeId.Equals(id) select m).ToList();
+                passports = (from m in db.TBL_Employee_Passports where m.EmployeeId.Equals(id) select m).ToList();
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return passports;
         }
         public List<TBL_Employee_Visa> SelectEmployeeVisa(int id)
         {
-            List<TBL_Employee_Visa> a;
+            List<TBL_Employee_Visa> visas;
             try
             {
-                a = (from m in db.TBL_Employee_Visas where m.EmployeeId.Equals(id) select m).ToList();
+                visas = (from m in db.TBL_Employee_Visas where m.EmployeeId.Equals(id) select m).ToList();
             }
             catch (Exception ex)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
-            return a;
+            return visas;
         }
     }
 }

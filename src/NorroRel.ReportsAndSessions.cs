@@ -26,28 +26,27 @@ namespace NorroRel
 
                 var ResultGroupByKey = result.GroupBy(x => x.GenInfoId, x => x, (k, v) => new { key = k, value = v.ToList() }).ToDictionary(x => x.key, x => x.value);
                 List<sp_GetAllOutStandingStmtDetailedResult> lstOutStandStmt = new List<sp_GetAllOutStandingStmtDetailedResult>();
-                foreach (var InvID in ResultGroupByKey.Keys)
+                foreach (var genInfoId in ResultGroupByKey.Keys)
                 {
-                    List<sp_GetAllOutStandingStmtDetailedResult> temp = ResultGroupByKey[InvID];
+                    List<sp_GetAllOutStandingStmtDetailedResult> temp = ResultGroupByKey[genInfoId];
 
                     double BBF = Convert.ToDouble(temp[0].BBF);
-                    double Advice = Convert.ToDouble(temp[0].Balance);
+                    double runningBalance = Convert.ToDouble(temp[0].Balance);
 
                     temp[0].BBF = Convert.ToDecimal(BBF);
-                    temp[0].RunningTotal = Convert.ToDecimal(Advice);
+                    temp[0].RunningTotal = Convert.ToDecimal(runningBalance);
 
                     for (int i = 1; i < temp.Count(); i++)
                     {
-                        double AdviceNxt = Convert.ToDouble(temp[i].Balance) + Convert.ToDouble(temp[i - 1].RunningTotal);
+                        double nextRunningBalance = Convert.ToDouble(temp[i].Balance) + Convert.ToDouble(temp[i - 1].RunningTotal);
                         temp[i].BBF = Convert.ToDecimal(temp[i - 1].RunningTotal);
-                        temp[i].RunningTotal = Convert.ToDecimal(AdviceNxt);
+                        temp[i].RunningTotal = Convert.ToDecimal(nextRunningBalance);
                     }
                     lstOutStandStmt.AddRange(temp);
                 }
 
                 DataTable dt = CompressedBinaryConverterData.ToDataTable(lstOutStandStmt);
-                Byte[] returnDataTableBinaryData = CompressedBinaryConverterData.ToByteArray(dt);
-                return returnDataTableBinaryData;
+                return CompressedBinaryConverterData.ToByteArray(dt);
 
             }
             catch (Exception e)
@@ -86,25 +85,25 @@ namespace NorroRel
 
                         if (prevStmt.Count() > 0)
                         {
-                            DebitAmt = Convert.ToDecimal(prevStmt.Sum(m => m.PreDebit));
+                            DebitAmt = prevStmt.Sum(m => m.PreDebit);
                             CreditAmt = prevStmt.Sum(m => m.PreCredit);
 
                         }
                         var temp = ResultGroupByKey[custID];
 
 
-                        double Advice = Convert.ToDouble(DebitAmt) - Convert.ToDouble(CreditAmt) + Convert.ToDouble(temp[0].Debit) - Convert.ToDouble(temp[0].Credit);
+                        double runningBalance = Convert.ToDouble(DebitAmt) - Convert.ToDouble(CreditAmt) + Convert.ToDouble(temp[0].Debit) - Convert.ToDouble(temp[0].Credit);
 
-                        temp[0].Balance = Convert.ToDecimal(Advice);
-                        temp[0].PreDebit = Convert.ToDecimal(DebitAmt);
-                        temp[0].PreCredit = Convert.ToDecimal(CreditAmt);
+                        temp[0].Balance = Convert.ToDecimal(runningBalance);
+                        temp[0].PreDebit = DebitAmt;
+                        temp[0].PreCredit = CreditAmt;
 
                         for (int i = 1; i < temp.Count(); i++)
                         {
-                            double AdviceNxt = Convert.ToDouble(temp[i - 1].Balance) + Convert.ToDouble(temp[i].Debit) - Convert.ToDouble(temp[i].Credit);
-                            temp[i].Balance = Convert.ToDecimal(AdviceNxt);
-                            temp[i].PreDebit = Convert.ToDecimal(DebitAmt);
-                            temp[i].PreCredit = Convert.ToDecimal(CreditAmt);
+                            double nextRunningBalance = Convert.ToDouble(temp[i - 1].Balance) + Convert.ToDouble(temp[i].Debit) - Convert.ToDouble(temp[i].Credit);
+                            temp[i].Balance = Convert.ToDecimal(nextRunningBalance);
+                            temp[i].PreDebit = DebitAmt;
+                            temp[i].PreCredit = CreditAmt;
                         }
                         lstStmt.AddRange(temp);
                     }
@@ -118,25 +117,24 @@ namespace NorroRel
 
                         var temp = ResultGroupByKey[custID];
 
-                        double Advice = Convert.ToDouble(DebitAmt) - Convert.ToDouble(CreditAmt) + Convert.ToDouble(temp[0].Debit) - Convert.ToDouble(temp[0].Credit);
+                        double runningBalance = Convert.ToDouble(DebitAmt) - Convert.ToDouble(CreditAmt) + Convert.ToDouble(temp[0].Debit) - Convert.ToDouble(temp[0].Credit);
 
-                        temp[0].Balance = Convert.ToDecimal(Advice);
-                        temp[0].PreDebit = Convert.ToDecimal(DebitAmt);
-                        temp[0].PreCredit = Convert.ToDecimal(CreditAmt);
+                        temp[0].Balance = Convert.ToDecimal(runningBalance);
+                        temp[0].PreDebit = DebitAmt;
+                        temp[0].PreCredit = CreditAmt;
 
                         for (int i = 1; i < temp.Count(); i++)
                         {
-                            double AdviceNxt = Convert.ToDouble(temp[i - 1].Balance) + Convert.ToDouble(temp[i].Debit) - Convert.ToDouble(temp[i].Credit);
-                            temp[i].Balance = Convert.ToDecimal(AdviceNxt);
-                            temp[i].PreDebit = Convert.ToDecimal(DebitAmt);
-                            temp[i].PreCredit = Convert.ToDecimal(CreditAmt);
+                            double nextRunningBalance = Convert.ToDouble(temp[i - 1].Balance) + Convert.ToDouble(temp[i].Debit) - Convert.ToDouble(temp[i].Credit);
+                            temp[i].Balance = Convert.ToDecimal(nextRunningBalance);
+                            temp[i].PreDebit = DebitAmt;
+                            temp[i].PreCredit = CreditAmt;
                         }
                         lstStmt.AddRange(temp);
                     }
                 }
                 DataTable dt = CompressedBinaryConverterData.ToDataTable(lstStmt);
-                Byte[] returnDataTableBinaryData = CompressedBinaryConverterData.ToByteArray(dt);
-                return returnDataTableBinaryData;
+                return CompressedBinaryConverterData.ToByteArray(dt);
 
             }
             catch (Exception e)
@@ -176,8 +174,7 @@ namespace NorroRel
                                             "Edit_date"};
                 DataTable dt = CompressedBinaryConverterData.ToDataTable(cols, data);
 
-                Byte[] returnDataTableBinaryData = CompressedBinaryConverterData.ToByteArray(dt);
-                return returnDataTableBinaryData;
+                return CompressedBinaryConverterData.ToByteArray(dt);
 
             }
             catch (Exception e)
@@ -197,17 +194,17 @@ namespace NorroRel
         {
             try
             {
-                List<Used_In> mem = new List<Used_In>();
-                string[] Type = new string[3] { "", "Expense", "Payments" };
+                List<Used_In> usedInList = new List<Used_In>();
+                string[] typeNames = new string[3] { "", "Expense", "Payments" };
 
                 for (int id = 0; id <= 2; id++)
                 {
-                    Used_In objMem = new Used_In();
-                    objMem.ID = id;
-                    objMem.Type = Type[id];
-                    mem.Add(objMem);
+                    Used_In usedIn = new Used_In();
+                    usedIn.ID = id;
+                    usedIn.Type = typeNames[id];
+                    usedInList.Add(usedIn);
                 }
-                return mem;
+                return usedInList;
             }
             catch (Exception e)
             {
@@ -267,7 +264,7 @@ namespace NorroRel
             db.sp_AddSession(sessionKey, UserId, UserName, Password, timetolive, ipAddress, ref SessionFootPrint);
             return SessionFootPrint;
         }
-        public SessionToken GetsSessionTokenBySessionKey(String SessionKey)
+        public SessionToken GetSessionTokenBySessionKey(String SessionKey)
         {
             return db.sp_GetSessionTokenBySessionKey(SessionKey).Select(x => new SessionToken { SessionKey = x.sessionkey, ExpiryTime = x.expirytime, UserId = Convert.ToInt64(x.userid) }).FirstOrDefault();
         }
@@ -278,7 +275,7 @@ namespace NorroRel
 
         public Boolean IsValidateUser(String sessionToken, String url)
         {
-            SessionToken sessionData = GetsSessionTokenBySessionKey(sessionToken);
+            SessionToken sessionData = GetSessionTokenBySessionKey(sessionToken);
             if (sessionData != null)
             {
                 return (sessionData.ExpiryTime >= DateTime.Now);
@@ -298,7 +295,7 @@ namespace NorroRel
         }
         public bool RefreshToken(String sessionKey)
         {
-            SessionToken sessionToken = GetsSessionTokenBySessionKey(sessionKey);
+            SessionToken sessionToken = GetSessionTokenBySessionKey(sessionKey);
 
             if (sessionToken != null)
             {

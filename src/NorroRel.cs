@@ -22,7 +22,7 @@ namespace NorroRel
                 if (emp != null)
                 {
                     UserLogin user = new UserLogin();
-                    user.EmployeeId = (int)emp.EmployeeId;
+                    user.EmployeeId = emp.EmployeeId;
                     user.GId = (emp.GID != null) ? (int)emp.GID : 0;
                     user.UserName = emp.UserName;
                     user.FirstName = emp.FirstName;
@@ -61,25 +61,23 @@ namespace NorroRel
         {
             try
             {
-                var CompletedJobs = db.sp_JobsOnDashBoard().ToList();
-                var JobsIds = (from m in db.TBL_Jobs
+                var dashJobs = db.sp_JobsOnDashBoard().ToList();
+                var pendingJobIds = (from m in db.TBL_Jobs
                                where m.Invoiced.Equals(0)
                                select m.JobId).ToList();
                 //-- getting pending jobs counting
-                int PendingJobs = JobsIds.Count();
+                int PendingJobs = pendingJobIds.Count();
                 //-- Getting on hold job ids
                 var InactiveJobIds = db.TBL_Jobs.Where(m => m.HasInactiveInvoice.Equals(1)).Select(m => m.JobId).ToList();
                 //-- Getting On Hold invoices counting
                 int OnHoldInvoices = InactiveJobIds.Count();
 
-                var Jobs = new JobsOnDashBoard
+                return new JobsOnDashBoard
                     {
-                        DashJobs = CompletedJobs,
+                        DashJobs = dashJobs,
                         PendingJobs = PendingJobs,
                         OnHoldInvoices = OnHoldInvoices
                     };
-
-                return Jobs;
             }
             catch (Exception ex)
             {
