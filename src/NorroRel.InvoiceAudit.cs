@@ -50,7 +50,7 @@ namespace NorroRel
                                 ActionDate = DateTime.Now,
                                 FieldName = jIA.JobIncTypeDesc + " Markup",
                                 ChangeFrom = "NA",
-                                ChangeTo = (string.IsNullOrWhiteSpace((newDetail.InvMarkup).ToString()) ? "NA" : string.Format("{0:0.000}", newDetail.InvMarkup).ToString()),
+                                ChangeTo = (string.IsNullOrWhiteSpace((newDetail.InvMarkup).ToString()) ? "NA" : string.Format("{0:0.000}", newDetail.InvMarkup)),
                                 ChangeBy = newInv.AddBy
                             });
                         }
@@ -126,8 +126,8 @@ namespace NorroRel
                         Action = "Edit",
                         ActionDate = DateTime.Now,
                         FieldName = "Invoice To",
-                        ChangeFrom = (string.IsNullOrWhiteSpace(Convert.ToString(oldInvoiceTo?.FirstName)) ? "NA" : Convert.ToString(oldInvoiceTo.FirstName)),
-                        ChangeTo = (string.IsNullOrWhiteSpace(Convert.ToString(newInvoiceTo?.FirstName)) ? "NA" : Convert.ToString(newInvoiceTo.FirstName)),
+                        ChangeFrom = (string.IsNullOrWhiteSpace(oldInvoiceTo?.FirstName) ? "NA" : oldInvoiceTo.FirstName),
+                        ChangeTo = (string.IsNullOrWhiteSpace(newInvoiceTo?.FirstName) ? "NA" : newInvoiceTo.FirstName),
                         ChangeBy = newInv.EditBy
                     });
                 }
@@ -255,8 +255,8 @@ namespace NorroRel
                 // (no id on one side) is "NA".
                 if (newInv.ShipmentID != oldInv.ShipmentID)
                 {
-                    var newShipmnts = db.TBL_Shipments.Where(m => m.Id.Equals(newInv.ShipmentID)).FirstOrDefault();
-                    var oldShipmnts = db.TBL_Shipments.Where(m => m.Id.Equals(oldInv.ShipmentID)).FirstOrDefault();
+                    var newShipment = db.TBL_Shipments.Where(m => m.Id.Equals(newInv.ShipmentID)).FirstOrDefault();
+                    var oldShipment = db.TBL_Shipments.Where(m => m.Id.Equals(oldInv.ShipmentID)).FirstOrDefault();
                     newAudits.Add(new TBL_AuditTrail
                     {
                         ScreenName = "Invoice",
@@ -267,8 +267,8 @@ namespace NorroRel
                         Action = "Edit",
                         ActionDate = DateTime.Now,
                         FieldName = "Shipment",
-                        ChangeFrom = (string.IsNullOrEmpty(oldShipmnts?.Shipment) ? "NA" : oldShipmnts.Shipment),
-                        ChangeTo = (string.IsNullOrEmpty(newShipmnts?.Shipment) ? "NA" : newShipmnts.Shipment),
+                        ChangeFrom = (string.IsNullOrEmpty(oldShipment?.Shipment) ? "NA" : oldShipment.Shipment),
+                        ChangeTo = (string.IsNullOrEmpty(newShipment?.Shipment) ? "NA" : newShipment.Shipment),
                         ChangeBy = newInv.EditBy
                     });
                 }
@@ -311,7 +311,7 @@ namespace NorroRel
                 }
 
                 //get the difference between new Invoice Detail and old Invoice Detail
-                var oldDetails = db.sp_GetInvoiceDetails(newInv.InvId, (oldJob.JobTypeID == null ? (int?)null : Convert.ToInt32(oldJob.JobTypeID)), oldJob.JobLocation).ToList();
+                var oldDetails = db.sp_GetInvoiceDetails(newInv.InvId, oldJob.JobTypeID, oldJob.JobLocation).ToList();
 
                 // Stored details are fetched with the stored job's type and location and matched
                 // to incoming details by InvDetailId. Details present on only one side are not
@@ -341,8 +341,8 @@ namespace NorroRel
                                 Action = "Edit",
                                 ActionDate = DateTime.Now,
                                 FieldName = jIA.JobIncTypeDesc + " Markup",
-                                ChangeFrom = (string.IsNullOrWhiteSpace((oldDetail.Markup).ToString()) ? "NA" : string.Format("{0:0.000}", oldDetail.Markup).ToString()),
-                                ChangeTo = (string.IsNullOrWhiteSpace((newDetail.InvMarkup).ToString()) ? "NA" : string.Format("{0:0.000}", newDetail.InvMarkup).ToString()),
+                                ChangeFrom = (string.IsNullOrWhiteSpace((oldDetail.Markup).ToString()) ? "NA" : string.Format("{0:0.000}", oldDetail.Markup)),
+                                ChangeTo = (string.IsNullOrWhiteSpace((newDetail.InvMarkup).ToString()) ? "NA" : string.Format("{0:0.000}", newDetail.InvMarkup)),
                                 ChangeBy = newInv.EditBy
                             });
                         }

@@ -38,8 +38,8 @@ namespace NorroRel
                     {
                         // The income type description is looked up only to build the field label,
                         // as in "<desc> Markup". A type with no account row throws on
-                        // detail.JobIncTypeDesc.
-                        var detail = db.TBL_JobIncomeAccounts.Where(m => m.JobIncTypeID.Equals(newDetail.JobIncTypeID)).FirstOrDefault();
+                        // incomeAccount.JobIncTypeDesc.
+                        var incomeAccount = db.TBL_JobIncomeAccounts.Where(m => m.JobIncTypeID.Equals(newDetail.JobIncTypeID)).FirstOrDefault();
                         // Markup is nullable; a null markup means the charge was not set, so no
                         // "Add" row is written for it.
                         if (newDetail.InvMarkup!=null)
@@ -53,9 +53,9 @@ namespace NorroRel
                                 SubKey2 = "-",
                                 Action = "Add",
                                 ActionDate = DateTime.Now,
-                                FieldName = detail.JobIncTypeDesc + " Markup",
+                                FieldName = incomeAccount.JobIncTypeDesc + " Markup",
                                 ChangeFrom = "NA",
-                                ChangeTo = String.IsNullOrWhiteSpace(newDetail.InvMarkup.ToString()) ? "NA" : string.Format("{0:0.000}", newDetail.InvMarkup).ToString(),
+                                ChangeTo = String.IsNullOrWhiteSpace(newDetail.InvMarkup.ToString()) ? "NA" : string.Format("{0:0.000}", newDetail.InvMarkup),
                                 ChangeBy = newInv.AddBy
                             });
                         }
@@ -130,8 +130,8 @@ namespace NorroRel
                             Action = "Edit",
                             ActionDate = DateTime.Now,
                             FieldName = "Invoice To",
-                            ChangeFrom = string.IsNullOrWhiteSpace(Convert.ToString(invoiceToOld?.FirstName)) ? "NA" : Convert.ToString(invoiceToOld.FirstName),
-                            ChangeTo = string.IsNullOrWhiteSpace(Convert.ToString(invoiceToNew?.FirstName)) ? "NA" : Convert.ToString(invoiceToNew.FirstName),
+                            ChangeFrom = string.IsNullOrWhiteSpace(invoiceToOld?.FirstName) ? "NA" : invoiceToOld.FirstName,
+                            ChangeTo = string.IsNullOrWhiteSpace(invoiceToNew?.FirstName) ? "NA" : invoiceToNew.FirstName,
                             ChangeBy = newInv.EditBy
                         });
                     }
@@ -171,9 +171,9 @@ namespace NorroRel
                             ChangeBy = newInv.EditBy
                         });
                     }
-                    // The change is detected on CarrierID, but the logged text is CarrierDesc
-                    // taken from the incoming objects. A null id gives an empty string and so logs
-                    // "NA".
+                    // The change is detected on CarrierID, but the logged text is CarrierDesc: the
+                    // stored job's as ChangeFrom and the incoming job's as ChangeTo. A null id gives
+                    // an empty string and so logs "NA".
                     if (newJob.CarrierID != oldJob.CarrierID)//Carrier
                     {
                         lstAudit.Add(new TBL_AuditTrail()
@@ -295,13 +295,13 @@ namespace NorroRel
                     // type and location. Only income types it returns are compared. New lines with
                     // a type it does not return, and old lines dropped from the new list, get no
                     // row.
-                    var details = db.sp_GetProformaInvoiceDetails(newInv.InvId, oldJob.JobTypeID, oldJob.JobLocation).ToList();
-                    foreach (var oldDetail in details)
+                    var oldDetails = db.sp_GetProformaInvoiceDetails(newInv.InvId, oldJob.JobTypeID, oldJob.JobLocation).ToList();
+                    foreach (var oldDetail in oldDetails)
                     {
                         // Matches on JobIncTypeID and takes the first one, so if a type appears
                         // twice in the new list, only the first entry is compared.
                         var newDetail = newInvDetails.Where(x => x.JobIncTypeID.Equals(oldDetail.JobIncTypeID)).FirstOrDefault();
-                        var detail = db.TBL_JobIncomeAccounts.Where(m => m.JobIncTypeID.Equals(oldDetail.JobIncTypeID)).FirstOrDefault();
+                        var incomeAccount = db.TBL_JobIncomeAccounts.Where(m => m.JobIncTypeID.Equals(oldDetail.JobIncTypeID)).FirstOrDefault();
                         if (newDetail != null)
                         {
                             // A nullable markup compared with null on either side counts as a
@@ -318,9 +318,9 @@ namespace NorroRel
                                     SubKey2 = "-",
                                     Action = "Edit",
                                     ActionDate = DateTime.Now,
-                                    FieldName = detail.JobIncTypeDesc + " Markup",
-                                    ChangeFrom = string.IsNullOrWhiteSpace(oldDetail.Markup.ToString()) ? "NA" : string.Format("{0:0.000}", oldDetail.Markup).ToString(),
-                                    ChangeTo = string.IsNullOrWhiteSpace(newDetail.InvMarkup.ToString()) ? "NA" : string.Format("{0:0.000}", newDetail.InvMarkup).ToString(),
+                                    FieldName = incomeAccount.JobIncTypeDesc + " Markup",
+                                    ChangeFrom = string.IsNullOrWhiteSpace(oldDetail.Markup.ToString()) ? "NA" : string.Format("{0:0.000}", oldDetail.Markup),
+                                    ChangeTo = string.IsNullOrWhiteSpace(newDetail.InvMarkup.ToString()) ? "NA" : string.Format("{0:0.000}", newDetail.InvMarkup),
                                     ChangeBy = newInv.EditBy
                                 });
                             }
@@ -355,9 +355,8 @@ namespace NorroRel
         /// </summary>
         public bool CheckInvoiceCreated(int InvId)
         {
-            var result = db.TBL_ProformaInvoices.Where(x => x.InvId.Equals(InvId))
+            return db.TBL_ProformaInvoices.Where(x => x.InvId.Equals(InvId))
                     .Select(x => x.IsInvoiceCreated).FirstOrDefault();
-            return result;
         } 
     }
 }

@@ -214,8 +214,8 @@ namespace NorroRel
                         Action = "Edit",
                         ActionDate = DateTime.Now,
                         FieldName = "Opening Balance",
-                        ChangeFrom = string.IsNullOrWhiteSpace(oldAccount.OpeningBalAmount.ToString()) ? "NA" : String.Format("{0:0.000}", oldAccount.OpeningBalAmount).ToString(),
-                        ChangeTo = string.IsNullOrWhiteSpace(newAccount.OpeningBalAmount.ToString()) ? "NA" : String.Format("{0:0.000}", newAccount.OpeningBalAmount).ToString(),
+                        ChangeFrom = string.IsNullOrWhiteSpace(oldAccount.OpeningBalAmount.ToString()) ? "NA" : String.Format("{0:0.000}", oldAccount.OpeningBalAmount),
+                        ChangeTo = string.IsNullOrWhiteSpace(newAccount.OpeningBalAmount.ToString()) ? "NA" : String.Format("{0:0.000}", newAccount.OpeningBalAmount),
                         ChangeBy = newAccount.EditBy
                     });
                 }
@@ -341,8 +341,8 @@ namespace NorroRel
                 #region Contact Number Audit Trial
                 // Contacts are audited per type in a fixed order: P for phone, M for mobile, F for
                 // fax. Field names are numbered within each type, for example "Mobile Number 2".
-                char[] charArray = new[] { 'P', 'M', 'F' };
-                foreach (char type in charArray)
+                char[] contactTypes = new[] { 'P', 'M', 'F' };
+                foreach (char type in contactTypes)
                 {
                     string typeDesc;
                     if (type == 'P')
@@ -520,7 +520,7 @@ namespace NorroRel
 
                 // The original exception's message and stack trace are passed to the client in the
                 // fault detail.
-                throw new System.ServiceModel.FaultException<MyFaultException>(
+                throw new FaultException<MyFaultException>(
                 new MyFaultException()
                 { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
@@ -548,7 +548,7 @@ namespace NorroRel
 
                 // Query failures reach the client as a FaultException with the message and stack
                 // trace.
-                throw new System.ServiceModel.FaultException<MyFaultException>(
+                throw new FaultException<MyFaultException>(
                 new MyFaultException()
                 { ErrorMessage = ex.Message, StackTraceMessage = ex.StackTrace });
             }
