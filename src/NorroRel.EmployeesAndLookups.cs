@@ -9,11 +9,9 @@ namespace NorroRel
     {
         public int CheckDuplicateUserName(string username, int employeeid)
         {
-            int cnt;
             try
             {
-                cnt = db.TBL_Employees.Where(m => m.UserName.ToUpper().Trim().Equals(username.ToUpper().Trim()) & m.EmployeeId != employeeid).Count();
-                return cnt;
+                return db.TBL_Employees.Where(m => m.UserName.ToUpper().Trim().Equals(username.ToUpper().Trim()) & m.EmployeeId != employeeid).Count();
             }
             catch (Exception ex)
             {                
@@ -27,7 +25,7 @@ namespace NorroRel
 
         public string GetEmployeeCode(string code)
         {
-            string employeeCode = default(string);
+            string employeeCode = null;
             try
             {
                 string lcode = code.Trim();
@@ -70,7 +68,7 @@ namespace NorroRel
             {
                 var secQry = db.TBL_SEC_Groups.Select(secg => new Sec_Group
                 {
-                    GID = (int)secg.GID,
+                    GID = secg.GID,
                     GName = secg.GName,
                     GRemarks = secg.GRemarks
                 });
@@ -352,9 +350,9 @@ namespace NorroRel
             {
                 var tcqry = db.TBL_Countries.Where(tc => tc.CountryID != 0).OrderBy(tc => tc.CountryName).Select(tc => new Country
                 {
-                    CountryID = (int)tc.CountryID,
+                    CountryID = tc.CountryID,
                     CountryName = tc.CountryName,
-                    Inactive = (bool)tc.inactive
+                    Inactive = tc.inactive
                 });
                 lstC = tcqry.ToList();                
             }

@@ -17,7 +17,6 @@ namespace NorroRel
         /// </summary>
         public List<CustomerJob> SelectAllCustomerJobs(int Geninfoid)
         {
-            CustomerJob jb = null;
             List<CustomerJob> lst = null;
 
             try
@@ -88,8 +87,8 @@ namespace NorroRel
             {
                 // Only these account type ids are offered; a type missing from the table is simply
                 // left out.
-                int[] Id = { 0, 1, 4, 5 };
-                lis = db.TBL_AccountTypes.Where(a => Id.Contains(a.TypeId)).OrderBy(a => a.TypeName).ToList();
+                int[] typeIds = { 0, 1, 4, 5 };
+                lis = db.TBL_AccountTypes.Where(a => typeIds.Contains(a.TypeId)).OrderBy(a => a.TypeName).ToList();
             }
             catch (Exception ex)
             {
@@ -124,9 +123,10 @@ namespace NorroRel
         {
             try
             {
-                // str must hold at least 29 entries in the order the procedure's parameters
-                // expect; a null or shorter list, or a value that fails date or number conversion,
-                // raises here and returns as a fault.
+                // A non-null str must hold at least 29 entries in the order the procedure's
+                // parameters expect. A null list does not raise: every parameter gets its default (0,
+                // DateTime.MinValue or null). A shorter non-null list, or a value that fails date
+                // or number conversion, raises here and returns as a fault.
                 var Res = db.sp_GetExpenseSearchDetail(Convert.ToDateTime(str?[0]), Convert.ToDateTime(str?[1]), Convert.ToDateTime(str?[2]), 
                     Convert.ToDateTime(str?[3]), str?[4], Convert.ToInt32(str?[5]), str?[6], str?[7], str?[8], str?[9], Convert.ToInt32(str?[10]), str?[11],
                     Convert.ToInt32(str?[12]), Convert.ToInt32(str?[13]), Convert.ToDecimal(str?[14]),

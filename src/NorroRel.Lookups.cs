@@ -303,10 +303,10 @@ namespace NorroRel
         //Max Income Type
         public int MaxIncomeColumn()
         {
-            int count;
+            int nextId;
             try 
             {
-                count = db.TBL_JobIncomeAccounts.Max(x => x.JobIncTypeID) + 1;
+                nextId = db.TBL_JobIncomeAccounts.Max(x => x.JobIncTypeID) + 1;
             }
             catch (Exception e)
             {
@@ -316,16 +316,16 @@ namespace NorroRel
                     StackTraceMessage = e.StackTrace
                  });
             }
-            return count;
+            return nextId;
         }
 
         //Max Country
         public int MaxCountryColumn()
         {
-            int count;
+            int nextId;
             try 
             {
-                count = db.TBL_Countries.Max(x => x.CountryID) + 1;
+                nextId = db.TBL_Countries.Max(x => x.CountryID) + 1;
             }
             catch (Exception e)
             {
@@ -335,16 +335,16 @@ namespace NorroRel
                     StackTraceMessage = e.StackTrace
                  });
             }
-            return count;
+            return nextId;
         }
 
         //Max Storage
         public int MaxStorageColumn()
         {
-            int count;
+            int nextId;
             try 
             {
-                count = (db.TBL_StorageLocations.Max(x => (int?)x.StorageLocID) ?? 0) + 1;
+                nextId = (db.TBL_StorageLocations.Max(x => (int?)x.StorageLocID) ?? 0) + 1;
             }
             catch (Exception e)
             {
@@ -354,16 +354,16 @@ namespace NorroRel
                     StackTraceMessage = e.StackTrace
                  });
             }
-            return count;
+            return nextId;
         }
 
         //Max Carrier
         public int MaxCarrierColumn()
         {
-            int count;
+            int nextId;
             try 
             {
-                count = (db.TBL_Carriers.Max(x => (int?)x.CarrierID) ?? 0) + 1;
+                nextId = (db.TBL_Carriers.Max(x => (int?)x.CarrierID) ?? 0) + 1;
             }
             catch (Exception e)
             {
@@ -373,16 +373,16 @@ namespace NorroRel
                     StackTraceMessage = e.StackTrace
                  });
             }
-            return count;
+            return nextId;
         }
 
         //Max Custom
         public int MaxCustomColumn()
         {
-            int count;
+            int nextId;
             try 
             {
-                count = (db.TBL_InvTypes.Max(x => (int?)x.InvTypeID) ?? 0) + 1;
+                nextId = (db.TBL_InvTypes.Max(x => (int?)x.InvTypeID) ?? 0) + 1;
             }
             catch (Exception e)
             {
@@ -392,16 +392,16 @@ namespace NorroRel
                      StackTraceMessage = e.StackTrace
                  });
             }
-            return count;
+            return nextId;
         } 
 
         //Max Area
         public int MaxAreaColumn()
         {
-            int count;
+            int nextId;
             try 
             {
-                count = db.TBL_Areas.Max(x => x.AreaId) + 1;
+                nextId = db.TBL_Areas.Max(x => x.AreaId) + 1;
             }
             catch (Exception e)
             {
@@ -411,16 +411,16 @@ namespace NorroRel
                      StackTraceMessage = e.StackTrace
                  });
             }
-            return count;
+            return nextId;
         }
 
         //Max Department
         public int MaxDepartmentColumn()
         {
-            int count;
+            int nextId;
             try 
             {
-                count = (db.TBL_Departments.Max(x => (int?)x.DeptId) ?? 0) + 1;
+                nextId = (db.TBL_Departments.Max(x => (int?)x.DeptId) ?? 0) + 1;
             }
             catch (Exception e)
             {
@@ -430,16 +430,16 @@ namespace NorroRel
                      StackTraceMessage = e.StackTrace
                  });
             }
-            return count;
+            return nextId;
         }
 
         //Max Position
         public int MaxPositionColumn()
         {
-            int count;
+            int nextId;
             try 
             {
-                count = (db.TBL_Positions.Max(x => (int?)x.PosId) ?? 0) + 1;
+                nextId = (db.TBL_Positions.Max(x => (int?)x.PosId) ?? 0) + 1;
             }
             catch (Exception e)
             {
@@ -449,16 +449,16 @@ namespace NorroRel
                      StackTraceMessage = e.StackTrace
                  });
             }
-            return count;
+            return nextId;
         }
 
         //Max Site
         public int MaxSiteColumn()
         {
-            int count;
+            int nextId;
             try 
             {
-                count = (db.TBL_Sites.Max(x => (int?)x.SiteId) ?? 0) + 1;
+                nextId = (db.TBL_Sites.Max(x => (int?)x.SiteId) ?? 0) + 1;
             }
             catch (Exception e)
             {
@@ -468,7 +468,7 @@ namespace NorroRel
                     StackTraceMessage = e.StackTrace
                  });
             }
-            return count;
+            return nextId;
         }
 
         // ---------------------- Customer Invoice, Get All Customers With Jobs ----------------------

@@ -140,8 +140,8 @@ namespace NorroRel
                     }
                     if (newMode != oldPayModeAccount.TypeId)
                     {
-                        var newMode_Modeaccount = db.TBL_AccountTypes.Where(x => x.TypeId.Equals(newMode)).FirstOrDefault();
-                        var oldMode_ModeAccount = db.TBL_AccountTypes.Where(x => x.TypeId.Equals(oldPayModeAccount.TypeId)).FirstOrDefault();
+                        var newModeType = db.TBL_AccountTypes.Where(x => x.TypeId.Equals(newMode)).FirstOrDefault();
+                        var oldModeType = db.TBL_AccountTypes.Where(x => x.TypeId.Equals(oldPayModeAccount.TypeId)).FirstOrDefault();
                         lstAuditTrail.Add(new TBL_AuditTrail()
                         {
                             ScreenName = "Payment",
@@ -152,8 +152,8 @@ namespace NorroRel
                             Action = "Edit",
                             ActionDate = System.DateTime.Now,
                             FieldName = "Pay Mode",
-                            ChangeFrom = oldMode_ModeAccount.TypeName,
-                            ChangeTo = newMode_Modeaccount.TypeName,
+                            ChangeFrom = oldModeType.TypeName,
+                            ChangeTo = newModeType.TypeName,
                             ChangeBy = newPayment.EditBy
                         });
                     }
@@ -283,14 +283,7 @@ namespace NorroRel
                     {
                         if (pd.Count() > 0)
                         {
-                            try
-                            {
-                                db.sp_DeletePaymentDetail(p.PvId);
-                            }
-                            catch
-                            {
-                                throw;
-                            }
+                            db.sp_DeletePaymentDetail(p.PvId);
                             foreach (TBL_PaymentDetail d in pd)
                             {
                                 db.sp_SavePaymentDetail(p.PvId, d.JobId, d.Amount, Convert.ToInt16(d.JobIncTypeID), Convert.ToInt32(d.IsCancelled), d.ExpAmount);
@@ -316,14 +309,7 @@ namespace NorroRel
                     {
                         if (pd.Count() > 0)
                         {
-                            try
-                            {
-                                db.sp_DeletePaymentDetail(p.PvId);
-                            }
-                            catch
-                            {
-                                throw;
-                            }
+                            db.sp_DeletePaymentDetail(p.PvId);
                             foreach (TBL_PaymentDetail d in pd)
                             {
                                 db.sp_SavePaymentDetail(p.PvId, d.JobId, d.Amount, Convert.ToInt16(d.JobIncTypeID), Convert.ToInt32(d.IsCancelled), d.ExpAmount);
@@ -337,14 +323,14 @@ namespace NorroRel
                                 TBL_PaymentChqDetail objPaymentChqDetail = (from m in db.TBL_PaymentChqDetails where m.Row_Id.Equals(pchq.Row_Id) select m).FirstOrDefault();
                                 if (objPaymentChqDetail == null)
                                 {
-                                    TBL_PaymentChqDetail objPayment = new TBL_PaymentChqDetail();
-                                    objPayment.ChequeNo = pchq.ChequeNo;
-                                    objPayment.ChequeDate = pchq.ChequeDate;
-                                    objPayment.Amount = pchq.Amount;
-                                    objPayment.IsChqCancelled = pchq.IsChqCancelled;
-                                    objPayment.IsActive = pchq.IsActive;
-                                    objPayment.PvId = p.PvId;
-                                    db.TBL_PaymentChqDetails.InsertOnSubmit(objPayment);
+                                    TBL_PaymentChqDetail newChqDetail = new TBL_PaymentChqDetail();
+                                    newChqDetail.ChequeNo = pchq.ChequeNo;
+                                    newChqDetail.ChequeDate = pchq.ChequeDate;
+                                    newChqDetail.Amount = pchq.Amount;
+                                    newChqDetail.IsChqCancelled = pchq.IsChqCancelled;
+                                    newChqDetail.IsActive = pchq.IsActive;
+                                    newChqDetail.PvId = p.PvId;
+                                    db.TBL_PaymentChqDetails.InsertOnSubmit(newChqDetail);
                                     db.SubmitChanges();
 
                                 }

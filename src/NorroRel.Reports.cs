@@ -27,7 +27,7 @@ namespace NorroRel
               
                 // Trim is called on JobNumber and FirstName, so a null value in either fails the
                 // whole list and comes back as a fault.
-                List<CustomerJob> Jobs = (from h in results
+                return (from h in results
                                           select new CustomerJob()
                                           {
                                               JobId = h.j.JobId,
@@ -36,8 +36,6 @@ namespace NorroRel
                                               CustomerName = string.Format("{0, -20} | {1, -50}",
                                               h.j.JobNumber.Trim(), h.a.FirstName.Trim())
                                           }).ToList();
-                       
-                return Jobs;
             }
             catch (Exception ex)
             {
@@ -54,19 +52,16 @@ namespace NorroRel
         {
             try
             {
-                var results = (from a in db.TBL_Accounts
+                return (from a in db.TBL_Accounts
                                where a.GenInfoId != 0
                                orderby a.FirstName
                                select new Account()
                                {
                                    GenInfoId = a.GenInfoId,
                                    CustomerName = a.FirstName,
-                                   TypeId = (int)(a.TypeId ?? 0),
-                                   BankId = (int)(a.BankId ?? 0)
-                               })?.ToList();
-
-              
-                return results;
+                                   TypeId = a.TypeId ?? 0,
+                                   BankId = a.BankId ?? 0
+                               }).ToList();
             }
             catch (Exception ex)
             {
@@ -87,16 +82,13 @@ namespace NorroRel
                               {
                                   JobIncTypeId = Convert.ToInt32(jia.JobIncTypeID),
                                   JobIncTypeDesc = jia.JobIncTypeDesc,
-                                  JIncTypeDispOrder = ((Convert.ToInt16(jia.JIncTypeDispOrder)))
+                                  JIncTypeDispOrder = Convert.ToInt16(jia.JIncTypeDispOrder)
                               };
 
 
                 // Sorting is by description; JIncTypeDispOrder is returned but does not set the
                 // order.
-                List<JobIncomeAcc> JobIncomeAccInfo = results.OrderBy(m => m.JobIncTypeDesc).ToList();
-
-               
-                return JobIncomeAccInfo;
+                return results.OrderBy(m => m.JobIncTypeDesc).ToList();
             }
             catch (Exception ex)
             {
@@ -114,7 +106,7 @@ namespace NorroRel
                 // obj is positional: [0] is passed as text, [2] and [3] as dates, and the rest as
                 // integers. Too few items, or text that will not convert, throws and comes back as
                 // a fault.
-                var Result = db.sp_GetAllExpenses(
+                var rows = db.sp_GetAllExpenses(
                     obj[0],
                     Convert.ToInt32(obj[1]),
                     Convert.ToDateTime(obj[2]),
@@ -127,10 +119,9 @@ namespace NorroRel
                     Convert.ToInt32(obj[9])).ToList();
                 // Results are turned into a DataTable and then packed to bytes, so the client must
                 // unpack them with the matching converter.
-                System.Data.DataTable dt = CompressedBinaryConverterData.ToDataTable(Result);
+                System.Data.DataTable dt = CompressedBinaryConverterData.ToDataTable(rows);
              
-                Byte[] result = CompressedBinaryConverterData.ToByteArray(dt);
-                return result;
+                return CompressedBinaryConverterData.ToByteArray(dt);
             }
             catch (Exception ex)
             {
@@ -145,14 +136,13 @@ namespace NorroRel
         {
             try
             {
-                var Result = db.sp_GetAllMarkUps(
+                var rows = db.sp_GetAllMarkUps(
                     Convert.ToDateTime(obj[0]),
                     Convert.ToDateTime(obj[1]),
                     Convert.ToInt32(obj[2])).ToList();
-                System.Data.DataTable dt = CompressedBinaryConverterData.ToDataTable(Result);
+                System.Data.DataTable dt = CompressedBinaryConverterData.ToDataTable(rows);
                
-                Byte[] result = CompressedBinaryConverterData.ToByteArray(dt);
-                return result;
+                return CompressedBinaryConverterData.ToByteArray(dt);
             }
             catch (Exception ex)
             {
@@ -174,23 +164,23 @@ namespace NorroRel
                                                                    Convert.ToInt32(obj[3])).ToList();
                 // The earlier totals use only the start date (obj[0]) and the two ids (obj[2],
                 // obj[3]); obj[1] bounds only the current rows.
-                List<sp_GetAllPreviousBankStatementsResult> Preresult = db.sp_GetAllPreviousBankStatements(
+                List<sp_GetAllPreviousBankStatementsResult> previousRows = db.sp_GetAllPreviousBankStatements(
                                                                   Convert.ToDateTime(obj[0]),                                                                  
                                                                   Convert.ToInt32(obj[2]),
                                                                   Convert.ToInt32(obj[3])).ToList();
                 // Rows are grouped per (BankId, GenInfoId) pair; each group keeps the order the
                 // procedure returned, which the running balance below depends on.
-                var results = result.GroupBy(x => new { x.BankId, x.GenInfoId }, x => x, (k, v) => new { k.BankId, k.GenInfoId, value = v.ToList() }).ToDictionary(x => new KeyValuePair<int, int>(x.BankId, x.GenInfoId), x => x.value);
+                var groups = result.GroupBy(x => new { x.BankId, x.GenInfoId }, x => x, (k, v) => new { k.BankId, k.GenInfoId, value = v.ToList() }).ToDictionary(x => new KeyValuePair<int, int>(x.BankId, x.GenInfoId), x => x.value);
 
 
                 List<sp_GetAllBankStatementsResult> lstResult = new List<sp_GetAllBankStatementsResult>();
                 // When there are no earlier rows at all, the else branch runs the same balance
                 // walk with both earlier totals at zero.
-                if (Preresult.Count() > 0)
+                if (previousRows.Count() > 0)
                 {
-                    foreach (var key in results.Keys)
+                    foreach (var key in groups.Keys)
                     {
-                        var pre = Preresult.Where(m => m.BankId == key.Key && m.GenInfoId == key.Value).ToList();
+                        var pre = previousRows.Where(m => m.BankId == key.Key && m.GenInfoId == key.Value).ToList();
                         decimal debitAmount = 0;
                         decimal CreditAmount = 0;
                         // A group with no earlier rows starts from zero totals, so its first
@@ -200,7 +190,7 @@ namespace NorroRel
                             debitAmount = pre.Sum(m => m.PreDebit);
                             CreditAmount = pre.Sum(m => m.PreCredit);
                         }
-                        var val = results[key];
+                        var val = groups[key];
                         // The opening balance is earlier credits minus earlier debits plus this
                         // row's credit minus its debit. Example: PreCredit 500, PreDebit 200,
                         // Credit 50, Debit 30 gives 320.
@@ -209,8 +199,8 @@ namespace NorroRel
                         // The sums are taken through double and converted back to decimal, so
                         // cents can pick up binary rounding before they are stored.
                         val[0].Balance = Convert.ToDecimal(bal);
-                        val[0].PreDebit = Convert.ToDecimal(debitAmount);
-                        val[0].PreCredit = Convert.ToDecimal(CreditAmount);
+                        val[0].PreDebit = debitAmount;
+                        val[0].PreCredit = CreditAmount;
 
                         for (int i = 1; i < val.Count(); i++)
                         {
@@ -223,8 +213,8 @@ namespace NorroRel
                             val[i].Balance = Convert.ToDecimal(v);
                             // Every row in a group repeats the same earlier totals, not a value of
                             // its own.
-                            val[i].PreDebit = Convert.ToDecimal(debitAmount);
-                            val[i].PreCredit = Convert.ToDecimal(CreditAmount);
+                            val[i].PreDebit = debitAmount;
+                            val[i].PreCredit = CreditAmount;
                         }
                         // Groups are appended in dictionary key order, so rows come out grouped by
                         // bank and account, not in the procedure's overall order.
@@ -233,32 +223,31 @@ namespace NorroRel
                 }
                 else
                 {
-                    foreach (var key in results.Keys)
+                    foreach (var key in groups.Keys)
                     {
                         decimal debitAmount = 0;
                         decimal CreditAmount = 0;
-                        var val = results[key];
+                        var val = groups[key];
                         var bal = (Convert.ToDouble(CreditAmount) - Convert.ToDouble(debitAmount)) + Convert.ToDouble(val[0].Credit)
                                             - Convert.ToDouble(val[0].Debit);
                         val[0].Balance = Convert.ToDecimal(bal);
-                        val[0].PreDebit = Convert.ToDecimal(debitAmount);
-                        val[0].PreCredit = Convert.ToDecimal(CreditAmount);
+                        val[0].PreDebit = debitAmount;
+                        val[0].PreCredit = CreditAmount;
 
                         for (int i = 1; i < val.Count(); i++)
                         {
                             var v = Convert.ToDouble(val[i - 1].Balance) + Convert.ToDouble(val[i].Credit)
                                 - Convert.ToDouble(val[i].Debit);                            
                             val[i].Balance = Convert.ToDecimal(v);
-                            val[i].PreDebit = Convert.ToDecimal(debitAmount);
-                            val[i].PreCredit = Convert.ToDecimal(CreditAmount);
+                            val[i].PreDebit = debitAmount;
+                            val[i].PreCredit = CreditAmount;
                         }                        
                         lstResult.AddRange(val);
                     }
                 }
 
                 System.Data.DataTable dt = CompressedBinaryConverterData.ToDataTable(lstResult);
-                Byte[] fileresult = CompressedBinaryConverterData.ToByteArray(dt);
-                return fileresult;
+                return CompressedBinaryConverterData.ToByteArray(dt);
             }
             catch (Exception ex)
             {
@@ -277,26 +266,25 @@ namespace NorroRel
         {
             try
             {
-                var Result = db.sp_OutStandingStmtSummarized(
+                var rows = db.sp_OutStandingStmtSummarized(
                     Convert.ToInt32(obj[0]),
                     Convert.ToInt32(obj[1]),
                     Convert.ToDateTime(obj[2])).ToList();
                 // These columns are dropped only for the summarized form. The full form keeps
                 // every column of the procedure result.
                 string[] columnsToRemove = { "Invoice to", "Phone no", "Mobile no", "Fax no", "Balance", "Followup by" };
-                System.Data.DataTable dt = new System.Data.DataTable();
+                System.Data.DataTable dt;
                 if (Summarized == true)
                 {
-                    dt = CompressedBinaryConverterData.ToDataTable(Result);
+                    dt = CompressedBinaryConverterData.ToDataTable(rows);
                     foreach (string column in columnsToRemove)
                         dt.Columns.Remove(column.Replace(' ', '_'));
                 }
                 else
                 {
-                    dt = CompressedBinaryConverterData.ToDataTable(Result);
+                    dt = CompressedBinaryConverterData.ToDataTable(rows);
                 }
-                Byte[] result = CompressedBinaryConverterData.ToByteArray(dt);
-                return result;
+                return CompressedBinaryConverterData.ToByteArray(dt);
             }
             catch (Exception ex)
             {

@@ -75,8 +75,8 @@ namespace NorroRel
                                     Action = "Edit",
                                     ActionDate = DateTime.Now,
                                     FieldName = "Amount",
-                                    ChangeFrom = string.Format("{0:0.000}", OldExpense.ExpAmount).ToString(),
-                                    ChangeTo = string.Format("{0:0.000}", NewExpense.ExpAmount).ToString(),
+                                    ChangeFrom = string.Format("{0:0.000}", OldExpense.ExpAmount),
+                                    ChangeTo = string.Format("{0:0.000}", NewExpense.ExpAmount),
                                     ChangeBy = NewExpense.EditBy
                                 });
                             }
@@ -270,35 +270,33 @@ namespace NorroRel
 
         public string GetAbbrevation(int Id)
         {
-            string Abbrevation;
+            string abbreviation;
             try
             {
                 var abbre = from acc in db.TBL_Accounts
                             join b in db.TBL_Banks on acc.BankId equals b.BankId
                             select new { acc, b };
 
-                Abbrevation = abbre.Where(h => h.acc.GenInfoId == Id).Select(h => h.b.BankAbbr ?? "").FirstOrDefault();
+                abbreviation = abbre.Where(h => h.acc.GenInfoId == Id).Select(h => h.b.BankAbbr ?? "").FirstOrDefault();
             }
             catch (Exception e)
             {
                 throw new FaultException<MyFaultException>(new MyFaultException() { ErrorMessage = e.Message, StackTraceMessage = e.StackTrace });
             }
-            return Abbrevation;
+            return abbreviation;
         }
 
         public List<TBL_AccountType> GetPayTo()
         {
             try
             {
-                int[] ids = new int[5]{
-                0, 1, 2,6,7,
-            };
-                var account = from p in db.TBL_AccountTypes
+                int[] ids = { 0, 1, 2, 6, 7 };
+                var accountTypes = from p in db.TBL_AccountTypes
                               where ids.Contains(p.TypeId)
                               orderby p.TypeName
                               select p;
 
-                return account.ToList();
+                return accountTypes.ToList();
             }
             catch (Exception e)
             {
@@ -310,8 +308,7 @@ namespace NorroRel
         {
             try
             {
-                var i = db.sp_GetDuplicatePayChequeNumber(chqNumber.Trim(), bankid);
-                return i.ToList();
+                return db.sp_GetDuplicatePayChequeNumber(chqNumber.Trim(), bankid).ToList();
             }
             catch (Exception e)
             {
@@ -323,8 +320,7 @@ namespace NorroRel
         {
             try
             {
-                var i = db.sp_GetDuplicateExpChequeNumber(chqNumber.Trim(), bankid);
-                return i.ToList();
+                return db.sp_GetDuplicateExpChequeNumber(chqNumber.Trim(), bankid).ToList();
             }
             catch (Exception e)
             {
@@ -336,8 +332,7 @@ namespace NorroRel
         {
             try
             {
-                var i = db.sp_GetCancelledChqNumber(chqNumber.Trim(), bankid);
-                return i.ToList();
+                return db.sp_GetCancelledChqNumber(chqNumber.Trim(), bankid).ToList();
             }
             catch (Exception e)
             {
@@ -376,8 +371,7 @@ namespace NorroRel
         {
             try
             {
-                var i = db.sp_PaymentByCreditor();
-                return i.ToList();
+                return db.sp_PaymentByCreditor().ToList();
             }
             catch (Exception e)
             {
@@ -389,8 +383,7 @@ namespace NorroRel
         {
             try
             {
-                var i = db.sp_PaymentByDebtor();
-                return i.ToList();
+                return db.sp_PaymentByDebtor().ToList();
             }
             catch (Exception e)
             {
@@ -402,8 +395,7 @@ namespace NorroRel
         {
             try
             {
-                var i = db.sp_GetPaymentDetailByCreditor(GenInfoId);
-                return i.ToList();
+                return db.sp_GetPaymentDetailByCreditor(GenInfoId).ToList();
             }
             catch (Exception e)
             {
@@ -415,8 +407,7 @@ namespace NorroRel
         {
             try
             {
-                var i = db.sp_GetPaymentDetailByDebtor(GenInfoId);
-                return i.ToList();
+                return db.sp_GetPaymentDetailByDebtor(GenInfoId).ToList();
 
             }
             catch (Exception e)
@@ -458,11 +449,11 @@ namespace NorroRel
             int refNo;
             try
             {
-                string Ref = db.TBL_Payments.Where(x => x.PvRefPrefix == code).OrderByDescending(x => x.PvId).Select(x => x.PvRefSuffix).FirstOrDefault();
+                string lastSuffix = db.TBL_Payments.Where(x => x.PvRefPrefix == code).OrderByDescending(x => x.PvId).Select(x => x.PvRefSuffix).FirstOrDefault();
                 refNo = 1;
-                if (!string.IsNullOrWhiteSpace(Ref))
+                if (!string.IsNullOrWhiteSpace(lastSuffix))
                 {
-                    refNo = Convert.ToInt32(Ref) + 1;
+                    refNo = Convert.ToInt32(lastSuffix) + 1;
                 }
             }
             catch (Exception e)
