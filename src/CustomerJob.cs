@@ -55,16 +55,12 @@ namespace NorroRel
             get { return _Invoiced; }
             set { _Invoiced = value; }
         }
-        /// <summary>
-        /// The field is named _IsInactive, but the wire name is "HasInactiveInvoice". Clients bind
-        /// to the property name.
-        /// </summary>
-        private int _IsInactive;
+        private int _hasInactiveInvoice;
         [DataMember]
         public int HasInactiveInvoice
         {
-            get { return _IsInactive; }
-            set { _IsInactive = value; }
+            get { return _hasInactiveInvoice; }
+            set { _hasInactiveInvoice = value; }
         }
 
 

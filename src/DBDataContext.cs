@@ -425,7 +425,7 @@ namespace NorroRel
 		/// Every wrapper below works the same way. ExecuteMethodCall reads the Function and
 		/// Parameter attributes from the method that GetCurrentMethod returns, and it pairs them
 		/// with the argument array by position. The array must list the arguments in signature
-		/// order. The C# method name can change freely, because Name fixes which procedure runs.
+		/// order.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.sp_DeleteInvoiceDetails")]
 		public int sp_DeleteInvoiceDetails([global::System.Data.Linq.Mapping.ParameterAttribute(Name="InvId", DbType="Int")] System.Nullable<int> invId)

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace NorroRel
 {
     /// <summary>
-    /// One expense record sent together with its search results.
+    /// One expense record.
     /// </summary>
     [DataContract]  
     public class ExpenseDetail

@@ -9,17 +9,14 @@ namespace NorroRel
     /// <summary>
     /// Every operation on this contract carries OperationContract, so each method is exposed to
     /// clients. A method added here without that attribute is left out of the service description
-    /// and cannot be called remotely.
+    /// and cannot be called remotely. Each operation declares MyFaultException as a fault contract,
+    /// so clients can catch FaultException&lt;MyFaultException&gt; with its detail. Faults of any
+    /// other type reach the client only as a general fault.
     /// </summary>
     [ServiceContract]
     public interface IPCFS
     {
 
-        /// <summary>
-        /// Each operation declares MyFaultException as a fault contract, so clients can catch
-        /// FaultException&lt;MyFaultException&gt; with its detail. Faults of any other type reach
-        /// the client only as a general fault.
-        /// </summary>
         [OperationContract]
         [FaultContract(typeof(MyFaultException))]
         List<Tbl_Invoice_History> GetInvoiceHistoryAuditTrail(int Id);
@@ -871,9 +868,9 @@ namespace NorroRel
         void DeleteSession(string a);
 
         /// <summary>
-        /// Session checks take a token and a url, which CreateToken and GetSessionTokenByUserId are
-        /// the shown ways to obtain. Renaming these parameters changes the message contract that
-        /// clients depend on.
+        /// Session checks take a token, from CreateToken or GetSessionTokenByUserId, and a url, the
+        /// SOAP action of the call being checked. Renaming these parameters changes the message
+        /// contract that clients depend on.
         /// </summary>
         [OperationContract]
         [FaultContract(typeof(MyFaultException))]

@@ -5,10 +5,7 @@ namespace NorroRel
     using System.Data;
     using System.Linq.Expressions;
     using System.Data.Linq;
-    using
-    System.ServiceModel;
     using System.Data.Linq.Mapping;
-    using System.Net.Mail;
 
     /// <summary>
     /// One row of dbo.TBL_Account. Every mapped property follows the same setter pattern, so any
@@ -112,8 +109,7 @@ namespace NorroRel
             set
             {
                 // An equal value raises no events, so reassigning the same value does not mark the
-                // row as edited. For Nullable<int>, the lifted != treats null and null as equal,
-                // and null and 0 as different. Setting 0 over null therefore raises both events.
+                // row as edited.
                 if ((this._GenInfoId != value))
                 {
                     // The changing event is raised before the field is assigned, so listeners can

@@ -7,8 +7,8 @@ namespace NorroRel
 {
     /// <summary>
     /// Maps one row of dbo.TBL_Bank. Setters raise PropertyChanging before and PropertyChanged
-    /// after a real change, so a LINQ to SQL DataContext can track edits without keeping a copy of
-    /// the original values.
+    /// after a real change, so a LINQ to SQL DataContext copies a row's original values only when
+    /// it first changes.
     /// </summary>
     [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.TBL_Bank")]
     public class TBL_Bank : INotifyPropertyChanging, INotifyPropertyChanged

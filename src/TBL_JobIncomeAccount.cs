@@ -63,7 +63,7 @@ namespace NorroRel
 			}
 			set
 			{
-				// Assigning an equal value, including null over null, raises no events.
+				// Assigning an equal value raises no events.
 				if ((this._JobIncTypeID != value))
 				{
 					// Must run before the field is written so a change tracker can still read the

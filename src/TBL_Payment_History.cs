@@ -14,7 +14,7 @@ namespace NorroRel
 		/// <summary>
 		/// One shared argument instance with an empty property name is passed for every
 		/// PropertyChanging event from every instance. Listeners learn only that this object is
-		/// about to change, not which column. It is static, so nothing may modify it.
+		/// about to change, not which column.
 		/// </summary>
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 		

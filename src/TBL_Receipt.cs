@@ -7,8 +7,8 @@ namespace NorroRel
     /// <summary>
     /// Maps one row of dbo.TBL_Receipt. Every column except RvId is nullable in both the table and
     /// the property type, so a new instance holds null everywhere and 0 in RvId. Both change
-    /// interfaces are implemented, so a LINQ to SQL DataContext can learn of edits from these
-    /// events instead of comparing the row against a stored copy.
+    /// interfaces are implemented, so a LINQ to SQL DataContext learns of edits from these events
+    /// and copies a row's original values only when it first changes.
     /// </summary>
     [Table(Name = "dbo.TBL_Receipt")]
     public class TBL_Receipt : INotifyPropertyChanging, INotifyPropertyChanged

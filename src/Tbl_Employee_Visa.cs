@@ -8,7 +8,7 @@ namespace NorroRel
 {
     /// <summary>
     /// Maps one row of dbo.TBL_Employee_Visa. It follows the same change-notice pattern as the
-    /// passport record, so a DataContext can track edits without keeping a full copy of each row.
+    /// passport record, so a DataContext copies a row's original values only when it first changes.
     /// </summary>
     [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.TBL_Employee_Visa")]
     public class TBL_Employee_Visa : INotifyPropertyChanging, INotifyPropertyChanged

@@ -4,17 +4,17 @@ using System.Runtime.Serialization;
 namespace NorroRel
 {
     /// <summary>
-    /// Id/type pair. The field is named Iid, but the wire name is "ID".
+    /// Id/type pair.
     /// </summary>
     [DataContract]
     public class Used_In
     {
-        private int Iid;
+        private int _id;
         [DataMember]
         public int ID
         {
-            get { return Iid; }
-            set { Iid = value; }
+            get { return _id; }
+            set { _id = value; }
         }
 
         private string _type;
